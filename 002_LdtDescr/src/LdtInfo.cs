@@ -38,7 +38,7 @@ namespace LdtDescr
             LineColorC90 = Color.Blue.ToArgb(),
             CoordSysColor = (-2894893),
             FrameLineColor = (-16777216),
-            LineTypeCurves = LineType.SolidLine,
+            LineTypeCurves = LineType.COLORED,
             FillCurves = true,
             ShowUnit = true,
             ShowEta = true,
@@ -46,7 +46,7 @@ namespace LdtDescr
             ShowIntensityValues = true,
             Frame = true,
             ShowLegendPlanes = true,
-            FileFormat = ImageFileFormat.png
+            FileFormat = ImageFileFormat.Png
         };
 
         public CartLdcSettings CartesianSettings = new CartLdcSettings
@@ -57,7 +57,7 @@ namespace LdtDescr
             LineColorC90 = Color.Blue.ToArgb(),
             CoordSysColor = (-2894893),
             FrameLineColor = (-16777216),
-            LineTypeCurves = LineType.SolidLine,
+            LineTypeCurves = LineType.COLORED,
             FillCurves = true,
             ShowUnit = true,
             ShowEta = true,
@@ -65,14 +65,14 @@ namespace LdtDescr
             ShowIntensityValues = true,
             Frame = true,
             ShowLegendPlanes = true,
-            FileFormat = ImageFileFormat.png
+            FileFormat = ImageFileFormat.Png
         };
 
         public UgrDiagSettings UgrSettings = new UgrDiagSettings
         {
             BackgroundColor = Color.White.ToArgb(),
             FrameLineColor = (-16777216),
-            FileFormat = ImageFileFormat.png,
+            FileFormat = ImageFileFormat.Png,
             Axis = Resources.DiagAxis,
             Ceiling = Resources.DiagCeiling,
             Correction = Resources.DiagCorrection,
@@ -96,12 +96,12 @@ namespace LdtDescr
             LineColorC90 = Color.Red.ToArgb(),
             CoordSysColor = (-2894893),
             FrameLineColor = (-16777216),
-            LineTypeCurves = LineType.SolidLine,
+            LineTypeCurves = LineType.COLORED,
             FillCurves = true,
             ShowUnit = true,
             Frame = true,
             ShowLegendPlanes = true,
-            FileFormat = ImageFileFormat.png,
+            FileFormat = ImageFileFormat.Png,
             ShowLeftLegend = true,
             Space = Resources.DiagDistance,
             ConeDiameter = Resources.DiagConeDiameter,
@@ -650,7 +650,7 @@ namespace LdtDescr
                         lumIntensityValues[index] = (float)value;
                         index++;
                     }
-                    for (int i = numberOfCPlanes / 2 - 1; i > 1; i--)
+                    for (int i = numberOfCPlanes / 2 - 1; i > 0; i--)
                     {
                         for (int j = 0; j < numberOfGAngles; j++)
                         {

@@ -172,10 +172,10 @@ namespace Dial.Ralneren.LuminairePutInGraphs
             });
         }
 
-        private static byte[] Draw(Size size, ImageFormat format, DiagramStyle style, Action<Graphics, RectangleF> drawing)
+        private static byte[] Draw(Size size, ImageFormat format, DiagramStyle style, Action<System.Drawing.Graphics, RectangleF> drawing)
         {
             using (Bitmap bitmap = new Bitmap(size.Width, size.Height))
-            using (Graphics graphics = Graphics.FromImage(bitmap))
+            using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
             using (MemoryStream stream = new MemoryStream())
             {
                 graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -225,7 +225,7 @@ namespace Dial.Ralneren.LuminairePutInGraphs
                 .ToArray();
         }
 
-        private static void Curve(Graphics graphics, DiagramStyle style, Color color, PointF[] points)
+        private static void Curve(System.Drawing.Graphics graphics, DiagramStyle style, Color color, PointF[] points)
         {
             if (points.Length < 2)
             {
@@ -245,7 +245,7 @@ namespace Dial.Ralneren.LuminairePutInGraphs
         }
 
         /// <summary>
-        /// The highest intensity of all planes rounded up to 1, 2 or 5 times a power of ten.
+        /// The highest intensity of all planes rounded up to whole units of its power of ten.
         /// </summary>
         private static float Scale(PlaneCurves curves)
         {
@@ -255,7 +255,7 @@ namespace Dial.Ralneren.LuminairePutInGraphs
                 return 1f;
             }
             float power = (float)Math.Pow(10d, Math.Floor(Math.Log10(max)));
-            return new[] { 1f, 2f, 5f, 10f }.Select(step => step * power).First(step => step >= max);
+            return (float)Math.Ceiling(max / power) * power;
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace Dial.Ralneren.LuminairePutInGraphs
             return gAngles[gAngles.Length - 1];
         }
 
-        private static void Text(Graphics graphics, string text, Color color, float x, float y)
+        private static void Text(System.Drawing.Graphics graphics, string text, Color color, float x, float y)
         {
             using (Brush brush = new SolidBrush(color))
             {

@@ -35,6 +35,20 @@ namespace LDTeditor.Tests
         }
 
         /// <summary>
+        /// Lets the window handle its messages (background workers, timers) until the condition
+        /// holds, for ten seconds at the most.
+        /// </summary>
+        public static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
         /// Runs the action and closes every modal window (message boxes, dialogs) that opens
         /// meanwhile, or that <paramref name="handle"/> does not close itself; returns their titles.
         /// </summary>

@@ -39,6 +39,7 @@ namespace LDTeditor
         private bool _isAbsoluteView;
         private bool _ignoreActivated;
         private string _savePath = string.Empty;
+        private readonly List<string> _tempFiles = new List<string>();
         private readonly LvkViewer _lvkViewer = new LvkViewer();
         private float[] ShownPlaneAngles = new float[] { 0f, 90f, 15f, 30f, 45f, 60f, 75f, 105f, 120f, 135f };
         private int[] ShownPlaneColors = new int[]
@@ -92,7 +93,6 @@ namespace LDTeditor
                 return;
             }
             LoadFile(openDialog.FileName);
-            _savePath = openDialog.FileName;
         }
 
         private void LoadFile(string fileName)
@@ -226,6 +226,9 @@ namespace LDTeditor
                 lblLumIntensUnit.Text = string.Format("{0}: {1}", Properties.Resources.txtDimensionUnit, Properties.Resources.txtCd);
                 panLampSets.Visible = false;
                 panAbsolutePhotometry.Visible = true;
+                radioAbsoluteView.Visible = true;
+                radioRelativeView.Visible = true;
+                _isAbsoluteView = radioAbsoluteView.Checked;
                 numUDAbsoluteNumberOfLightSources.Value = -1 * ldt.LampSets[0].NumberOfLamps;
                 txtAbsoluteTypeOfLightSources.Text = ldt.LampSets[0].TypeOfLamps;
                 numUDAbsoluteFluxOfLuminaire.ValueChanged -= CalculateLuminaireEfficacy;
@@ -310,6 +313,7 @@ namespace LDTeditor
             {
                 Ldt.LumIntensityDist[index] = Math.Round(Ldt.LumIntensityDist[index] / Ldt.LumLightOutputRatioFactor * (double)numUDLumLightOutputRatioFactor.Value, 4);
             }
+            Ldt.LumLightOutputRatioFactor = (double)numUDLumLightOutputRatioFactor.Value;
         }
 
         private void FillLuminousIntensityGrid()
@@ -432,7 +436,10 @@ namespace LDTeditor
         {
             bool coneDiagramAvailable = true;
             bool ugrTableAvailable = true;
-            string tempFile = Path.GetTempFileName() + ".ldt";
+            string emptyTempFile = Path.GetTempFileName();
+            string tempFile = emptyTempFile + ".ldt";
+            _tempFiles.Add(emptyTempFile);
+            _tempFiles.Add(tempFile);
             WriteToLdt(tempFile);
 
             Ldt.CreateDiagram(LdtDescr.DiagramType.PolarDiagram, tempFile, 1024);
@@ -621,7 +628,7 @@ namespace LDTeditor
             writer.WriteLine(numUDLeoHeightC270.Value.ToString().Replace(",", "."));
             writer.WriteLine(numUDDownwardFluxFraction.Value.ToString().Replace(",", "."));
             writer.WriteLine(string.Format("{0:#0.0}", numUDLumLightOutputRatio.Value).Replace(",", "."));
-            writer.WriteLine(string.Format("{0:#0.0}", numUDLumIntensitiesConversionFactor.Value).Replace(",", "."));
+            writer.WriteLine(numUDLumIntensitiesConversionFactor.Value.ToString(CultureInfo.InvariantCulture));
             writer.WriteLine(string.Format("{0:#0.0}", numUDLuminareTilt.Value).Replace(",", "."));
 
             int numberOfLampSets = Convert.ToInt32(lblNumOfStandardLampSets.Text.Split('=')[1].Trim());
@@ -698,7 +705,7 @@ namespace LDTeditor
 
             for (int plane = 0; plane < Ldt.NumOfCPlanes; plane++)
             {
-                writer.WriteLine(string.Format("{0:#0.#}", Ldt.AnglesC[plane]).Replace(",", "."));
+                writer.WriteLine(Ldt.AnglesC[plane].ToString(CultureInfo.InvariantCulture));
             }
             for (int angle = 0; angle < Ldt.NumOfLumIntensities; angle++)
             {
@@ -747,6 +754,7 @@ namespace LDTeditor
             }
             UpdateButton.Visible = Properties.Settings.Default.confAutoUpdate != CheckState.Checked;
             DeleteTempFiles();
+            CheckOldBackUps();
 
             pbLVK.Width = this.Width - 54;
             pbLVK.Height = this.Height - 122;
@@ -862,6 +870,11 @@ namespace LDTeditor
 
         private void DeleteTempFiles()
         {
+            foreach (string tempFile in _tempFiles)
+            {
+                File.Delete(tempFile);
+            }
+            _tempFiles.Clear();
         }
 
         private static void CheckOldBackUps()
@@ -1571,7 +1584,7 @@ namespace LDTeditor
             }
             for (int column = 0; column < dgvLuminousIntensity.ColumnCount - 1; column++)
             {
-                table.Columns.Add("C" + Ldt.AnglesC[column] + "°");
+                table.Columns.Add(dgvLuminousIntensity.Columns[column + 1].HeaderText);
             }
             return table;
         }

@@ -66,8 +66,18 @@ namespace LDTeditor
                 AndiEvent(this, new EventArgs());
         }
 
+        /// <summary>
+        /// The maximized viewer offers Save as Image, with the shown diagram written to the
+        /// temporary image that SaveButtonClicked copies.
+        /// </summary>
         public void CheckSavebutton()
         {
+            bool isMaximized = WindowState == FormWindowState.Maximized;
+            btnSaveAsImage.Visible = isMaximized;
+            if (isMaximized)
+            {
+                CreateTempImage();
+            }
         }
 
 
@@ -77,6 +87,12 @@ namespace LDTeditor
 
         private void CreateTempImage()
         {
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\LDTeditor\\";
+            Directory.CreateDirectory(folder);
+            using (FileStream stream = File.Create(folder + "tempImg.lvk~"))
+            {
+                Image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            }
         }
 
         private void LvkViewer_Load(object sender, EventArgs e)

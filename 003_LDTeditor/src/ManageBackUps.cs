@@ -320,9 +320,8 @@ namespace LDTeditor
         if (hasFilter)
         {
           bool isFiltered = false;
-          // Name-only filter: matching ignores case and searches the full path, so folder names
-          // can also match.
-          if (this.checkBox1.CheckState == CheckState.Checked && checkBox2.CheckState == CheckState.Unchecked && _allBackUpFiles[i].ToLower().Contains(this.txtFilter.Text.ToLower()))
+          // Name-only filter: matching ignores case and searches the file's name.
+          if (this.checkBox1.CheckState == CheckState.Checked && checkBox2.CheckState == CheckState.Unchecked && Path.GetFileName(_allBackUpFiles[i]).ToLower().Contains(this.txtFilter.Text.ToLower()))
           {
             isFiltered = true;
           }
@@ -346,7 +345,7 @@ namespace LDTeditor
             {
               calFilter.SelectionEnd.AddSeconds(86399);
             }
-            if (_allBackUpFiles[i].ToLower().Contains(this.txtFilter.Text.ToLower()))
+            if (Path.GetFileName(_allBackUpFiles[i]).ToLower().Contains(this.txtFilter.Text.ToLower()))
             {
               FileInfo a = new FileInfo(_allBackUpFiles[i]);
               if (a.CreationTime.Date >= this.calFilter.SelectionStart && a.CreationTime.Date <= this.calFilter.SelectionEnd)
@@ -360,10 +359,8 @@ namespace LDTeditor
             continue;
           }
         }
-        //Teile den Pfad auf.
-        string[] tmp = (_allBackUpFiles[i]).Split('\\');
         //Bekomme den Dateinamen.
-        string fileName = tmp[tmp.Length - 1];
+        string fileName = Path.GetFileName(_allBackUpFiles[i]);
 
         //Falls das Datum und die Uhrzeit im Dateinamen stimmen.
         if (CheckFileName(fileName))
@@ -457,10 +454,7 @@ namespace LDTeditor
         {
           string selectedFile = _BackupFiles[i];
 
-          //Teile den Pfad auf.
-          string[] tmp = (selectedFile).Split('\\');
-
-          File.Copy(selectedFile, dlgBrowser.SelectedPath + "\\" + tmp[tmp.Length - 1].Substring(15));
+          File.Copy(selectedFile, dlgBrowser.SelectedPath + "\\" + Path.GetFileName(selectedFile).Substring(15));
           File.Delete(selectedFile);
         }
       }

@@ -98,6 +98,8 @@ namespace LDTeditor.Tests
         [Fact]
         public void EnterSerialNumber_WritesKeyLicWhichAMadeUpKeyDoesNotPass()
         {
+            string kept = File.Exists(LicenseFile) ? File.ReadAllText(LicenseFile) : null;
+            File.Delete(LicenseFile);
             try
             {
                 using (EnterSerialNumber dialog = new EnterSerialNumber())
@@ -123,6 +125,10 @@ namespace LDTeditor.Tests
             finally
             {
                 File.Delete(LicenseFile);
+                if (kept != null)
+                {
+                    File.WriteAllText(LicenseFile, kept);
+                }
             }
         }
 

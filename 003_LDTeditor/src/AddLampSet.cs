@@ -61,22 +61,22 @@ namespace LDTeditor
                 caption.AutoSize = true;
                 caption.Location = new System.Drawing.Point(12, 15 + index * 28);
                 caption.Text = captions[index];
-                fields[index].Location = new System.Drawing.Point(177, 12 + index * 28);
+                fields[index].Location = new System.Drawing.Point(200, 12 + index * 28);
                 fields[index].Size = new System.Drawing.Size(200, 20);
                 this.Controls.Add(caption);
                 this.Controls.Add(fields[index]);
             }
-            this.btnAdd.Location = new System.Drawing.Point(221, 185);
+            this.btnAdd.Location = new System.Drawing.Point(244, 185);
             this.btnAdd.Size = new System.Drawing.Size(75, 23);
             this.btnAdd.Text = Resources.txtAdd;
             this.btnAdd.Click += new EventHandler(this.BtnAddClick);
             this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(302, 185);
+            this.btnCancel.Location = new System.Drawing.Point(325, 185);
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.Text = Resources.txtCancel;
             this.AcceptButton = this.btnAdd;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(389, 220);
+            this.ClientSize = new System.Drawing.Size(412, 220);
             this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;

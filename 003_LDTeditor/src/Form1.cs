@@ -895,7 +895,7 @@ namespace LDTeditor
                     oldFiles.Add(files[index]);
                 }
             }
-            if (oldFiles.Count > 0 && MessageBox.Show(oldFiles.Count + " " + Properties.Resources.msgOldBackUpsFound, Properties.Resources.msgDeleteBackups, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (oldFiles.Count > 0 && MessageBox.Show(string.Format(Properties.Resources.msgOldBackUpsFound, oldFiles.Count, backupFolder), Properties.Resources.msgDeleteBackups, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 for (int index = 0; index < oldFiles.Count; index++)
                 {

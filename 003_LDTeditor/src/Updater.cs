@@ -217,9 +217,7 @@ namespace LDTeditor
                 Load -= Updater_Load;
                 Load += Updater_Load;
                 pictureBox1.Image = Resources.Warning;
-                label1.Text = Resources.msgNewVersion1 + Application.ProductVersion
-                                + Resources.msgNewVersion2 + _updateInfo.Version
-                                + Resources.msgNewVersion3;
+                label1.Text = string.Format(Resources.msgNewVersion2, Application.ProductVersion, _updateInfo.Version);
                 btnCancel.Text = Resources.msgNo;
                 btnCancel.Visible = true;
                 btnYes.Text = Resources.msgYes;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LdtDescr;
@@ -54,12 +55,12 @@ namespace LDTeditor
               //dann rechne die Anzahl der aufgeteilten Ebenen aus.
           numFor = info.AnglesC.Count / 2;
               break;
-          // Here the plane count comes from the value count divided by the C-angle count, not from
+          // Here the plane count comes from the value count divided by the G-angle count, not from
           // AnglesC alone.
           case SymmetryType.C0C180AndC90C270:
               //Wenn die Symmetrie C0 und C90 und C180 und C270 ist,
               //dann rechne die Anzahl der aufgeteilten Ebenen aus.
-          numFor = info.LumIntensityDist.Count / info.AnglesC.Count;
+          numFor = info.LumIntensityDist.Count / info.AnglesG.Count;
               break;
 			}
 
@@ -121,8 +122,7 @@ namespace LDTeditor
       LdtInfo info = ldt;
       List<double> valueForNew = new List<double>();
 
-      // Only NoSymmetry fills valueForNew. For any other type the distribution below is rebuilt
-      // from an empty list.
+      // valueForNew gets the planes C0 to C180 in turn, whatever the symmetry they come from.
       switch (symmetryType)
 			{
           case SymmetryType.NoSymmetry:
@@ -155,9 +155,9 @@ namespace LDTeditor
           // averaged into the slots from plane 1 onward.
           int s = info.AnglesG.Count;
 
-          // Walks the planes downward from Count-2 to Count/2 and pairs each one, block by block,
-          // with the stored planes in rising order.
-          for (int l = info.AnglesC.Count - 2; l >= info.AnglesC.Count / 2; l--)
+          // Walks the planes downward from Count-1 to Count/2+1 and pairs each one, block by block,
+          // with its mirror plane among the stored planes in rising order.
+          for (int l = info.AnglesC.Count - 1; l > info.AnglesC.Count / 2; l--)
           {
             for (int o = 0; o < info.AnglesG.Count; o++)
             {
@@ -168,6 +168,27 @@ namespace LDTeditor
             }
           }
 
+          break;
+          case SymmetryType.C0C180:
+          valueForNew.AddRange(info.LumIntensityDist);
+          break;
+          default:
+          // Rotation symmetry stores one plane for all; C90-C270 the planes from C270 over C0 to
+          // C90, and C0C180AndC90C270 those from C0 to C90. Past C90 each plane mirrors the one
+          // as far before C90.
+          for (int k = 0; k <= info.AnglesC.Count / 2; k++)
+          {
+            int plane = Math.Min(k, info.AnglesC.Count / 2 - k);
+            if (symmetryType == SymmetryType.C90C270)
+            {
+              plane += info.AnglesC.Count / 4;
+            }
+            else if (symmetryType != SymmetryType.C0C180AndC90C270)
+            {
+              plane = 0;
+            }
+            valueForNew.AddRange(info.LumIntensityDist.GetRange(plane * info.AnglesG.Count, info.AnglesG.Count));
+          }
           break;
 			}
 

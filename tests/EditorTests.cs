@@ -44,6 +44,11 @@ namespace LDTeditor.Tests
                 Assert.Equal(2m, editor.Get<LampSet>("lampSet1").NumUDNumberOflamps.Single().Value);
                 Assert.False(editor.Get<ToolStripButton>("tsbtnSave").Enabled);
                 Assert.False(editor.Get<ToolStripButton>("tsbtnSaveAs").Enabled);
+
+                var titles = FormAccess.Answering(() => editor.Call("LoadFile", Sample("manylamps", 1500)));
+
+                Assert.Empty(titles);
+                Assert.Equal(1500m, editor.Get<LampSet>("lampSet1").NumUDNumberOflamps.Single().Value);
             }
         }
 

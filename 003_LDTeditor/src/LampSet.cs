@@ -44,8 +44,17 @@ namespace LDTeditor
         public void ReadLampSets(LdtInfo ldt)
         {
             // The tabs and all public control lists are rebuilt on each call, so the list
-            // positions always equal the set indices of the LDT data passed in.
+            // positions always equal the set indices of the LDT data passed in. The old pages are
+            // disposed with their controls, and the private caption lists emptied.
             tabControl1.TabPages.Clear();
+            TabPages?.ForEach(oldPage => oldPage.Dispose());
+            _lblNumberOfLamps.Clear();
+            _lblTypeOfLamps.Clear();
+            _lblTotalLuminousFluxOfLamps.Clear();
+            _lblWattageIncludingBallast.Clear();
+            _lblColorAppearance.Clear();
+            _lblColorRenderingGroup.Clear();
+            _btnApply.Clear();
             TabPages = new List<TabPage>();
             NumUDNumberOflamps = new List<NumericUpDown>();
             NumUDTotalLuminousFluxOfLamps = new List<NumericUpDown>();
@@ -71,9 +80,9 @@ namespace LDTeditor
                 numNumberOfLamps.Location = new Point(177, 13);
                 // Maximum must be set before Value. NumericUpDown throws
                 // ArgumentOutOfRangeException when Value lies outside Minimum (0 by default) and
-                // Maximum. A lamp count above 1000 or below 0 in the file therefore aborts
-                // building the tabs.
-                numNumberOfLamps.Maximum = 1000;
+                // Maximum, so both are widened to a lamp count in the file above 1000 or below 0.
+                numNumberOfLamps.Maximum = Math.Max(1000, ldt.LampSets[index].NumberOfLamps);
+                numNumberOfLamps.Minimum = Math.Min(0, ldt.LampSets[index].NumberOfLamps);
                 numNumberOfLamps.Name = "numUDNumberOfLamps_" + index;
                 numNumberOfLamps.Size = new Size(299, 20);
                 numNumberOfLamps.TabIndex = 0;

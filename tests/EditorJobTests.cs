@@ -213,6 +213,45 @@ namespace LDTeditor.Tests
         }
 
         [Fact]
+        public void BackupManager_RestoresABackupOverTheFileOfItsName()
+        {
+            Directory.CreateDirectory(BackupFolder);
+            string backup = BackupFolder + "20261207120000_restored.ldt";
+            File.WriteAllText(backup, "backup");
+            string target = Path.Combine(LdtFile.Folder, "restore");
+            Directory.CreateDirectory(target);
+            File.WriteAllText(Path.Combine(target, "restored.ldt"), "current");
+            try
+            {
+                using (Form1 editor = EditorTests.Start())
+                {
+                    FormAccess.Answering(() => editor.Call("TsbtnBackUpClick", null, EventArgs.Empty), manager =>
+                    {
+                        ListBox list = manager.Get<ListBox>("listBackUpFiles");
+                        list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(item => item.EndsWith(" - restored.ldt"));
+                        FormAccess.Answering(() => manager.Call("tsRestoreFile_Click", null, EventArgs.Empty), folderDialog =>
+                        {
+                            // The folder dialog: choose the target folder, press OK.
+                            Control tree = Controls(folderDialog).SingleOrDefault(control => control.GetType().Name == "FolderBrowserTreeView");
+                            if (tree != null)
+                            {
+                                tree.Get<FolderBrowserDialog>("parentDialog").SelectedPath = target;
+                                Controls(folderDialog).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                            }
+                        });
+                    });
+                }
+
+                Assert.Equal("backup", File.ReadAllText(Path.Combine(target, "restored.ldt")));
+                Assert.False(File.Exists(backup));
+            }
+            finally
+            {
+                File.Delete(backup);
+            }
+        }
+
+        [Fact]
         public void BackupManager_ListsTheBackupsAndFiltersThemByName()
         {
             Directory.CreateDirectory(BackupFolder);

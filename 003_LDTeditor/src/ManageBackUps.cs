@@ -454,10 +454,11 @@ namespace LDTeditor
         {
           string selectedFile = _BackupFiles[i];
 
-          File.Copy(selectedFile, dlgBrowser.SelectedPath + "\\" + Path.GetFileName(selectedFile).Substring(15));
+          File.Copy(selectedFile, dlgBrowser.SelectedPath + "\\" + Path.GetFileName(selectedFile).Substring(15), true);
           File.Delete(selectedFile);
         }
       }
+      dlgBrowser.Dispose();
 
       // The list is rebuilt without the filter even after a filtered view.
       ListFiles(false);

@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using LdtDescr;
 using Xunit;
@@ -210,6 +212,28 @@ namespace LDTeditor.Tests
                 File.Delete(old);
                 File.Delete(recent);
             }
+        }
+
+        /// <summary>
+        /// Hands the updater the update info as its web client does, and returns what it says.
+        /// </summary>
+        private static string UpdateCheckAnswer(string updateInfo)
+        {
+            using (Updater updater = new Updater(false))
+            {
+                object[] result = { updateInfo, null, false, null };
+                DownloadStringCompletedEventArgs completed = (DownloadStringCompletedEventArgs)Activator.CreateInstance(typeof(DownloadStringCompletedEventArgs), BindingFlags.Instance | BindingFlags.NonPublic, null, result, null);
+                updater.Call("ClientDownloadStringCompleted", null, completed);
+                return updater.Get<Label>("label1").Text;
+            }
+        }
+
+        [Fact]
+        public void UpdateCheck_OffersANewerVersionOnlyWithADownloadOverHttps()
+        {
+            Assert.Contains("999.0.0.0", UpdateCheckAnswer("999.0.0.0|https://updates.example/ldteditor/LDTeditorSetup.exe"));
+            Assert.Equal(Properties.Resources.msgConnectionFailed, UpdateCheckAnswer("999.0.0.0|http://updates.example/ldteditor/LDTeditorSetup.exe"));
+            Assert.Equal(Properties.Resources.msgConnectionFailed, UpdateCheckAnswer("<html>Service unavailable</html>"));
         }
 
         [Fact]

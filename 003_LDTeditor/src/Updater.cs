@@ -12,7 +12,7 @@ namespace LDTeditor
 	{
 		#region <<<<--------------  Formular   ------------->>
         //Webseite bzw Separate Datei auf der auf die Downloaddatei und Version verwiesen wird
-		private const string PathToUpdateInfo = "http://updates.example/ldteditor/version" ;
+		private const string PathToUpdateInfo = "https://updates.example/ldteditor/version" ;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.PictureBox pictureBox1;
 		private System.Windows.Forms.Label label1;
@@ -158,6 +158,7 @@ namespace LDTeditor
             const string reference = @"";
             try
             {
+                _client?.Dispose();
                 _client = new WebClient();
 
                 _client.DownloadStringAsync(new Uri(PathToUpdateInfo), reference);
@@ -195,7 +196,9 @@ namespace LDTeditor
 
         {
 
-            if (e.Error != null)
+            // The update info reads "version|download address". A reply in another form, or one whose
+            // download is not fetched over https, counts as a failed connection.
+            if (e.Error != null || !e.Result.Contains("|https://"))
             {
                 if (_silent)
                 {
@@ -270,6 +273,7 @@ namespace LDTeditor
                 btnCancel.Visible = false;
                 string sPath = PathToTempFile + "update.exe";
 
+                _client?.Dispose();
                 _client = new WebClient();
                 _client.DownloadFileAsync(new Uri(_updateInfo.FilePath), sPath);
                 _client.DownloadFileCompleted += DownloadComplete;
@@ -290,6 +294,12 @@ namespace LDTeditor
         {
             var sPath = PathToTempFile + "update.exe";
             _client.Dispose();
+            if (e.Error != null)
+            {
+                MessageBox.Show(Resources.msgUpdateFailed, Resources.msgError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Close();
+                return;
+            }
 
             var fileToStart = new Process();
             fileToStart.StartInfo.FileName = sPath;
@@ -308,6 +318,7 @@ namespace LDTeditor
                     {
                         loop = false;
                         Close();
+                        return;
                     }
                 }
             }

@@ -98,6 +98,14 @@ namespace LDTeditor.Tests
 
                 Assert.False(editor.Get<TabControl>("tabMain").Enabled);
                 Assert.Equal(good, editor.Get<string>("_savePath"));
+
+                // A file of the other photometry format is not loaded, so saving stays on the file before.
+                string other = LdtFile.Write("otherformat", 1, 4, new double[] { 0, 90 }, new double[] { 100, 0 });
+                File.WriteAllText(other, "IESNA91" + Environment.NewLine + File.ReadAllText(other));
+                editor.Call("LoadFile", other);
+
+                Assert.Equal(good, editor.Get<string>("_savePath"));
+                Assert.EndsWith("good.ldt", editor.Text);
             }
         }
 

@@ -105,12 +105,12 @@ namespace LDTeditor
                 {
                     fileType = 1;
                 }
+                reader.Close();
                 DeleteTempFiles();
                 ReadFile(fileName, false, fileType);
                 TabMainSelectedIndexChanged(tabMain.SelectedTab, new EventArgs());
                 InitForm();
-                this.Text = "LDT Editor - " + fileName.Substring(fileName.LastIndexOf('\\') + 1);
-                reader.Close();
+                this.Text = "LDT Editor - " + _savePath.Substring(_savePath.LastIndexOf('\\') + 1);
                 dgvLuminousIntensity.Visible = true;
                 pbLVK.Visible = true;
             }
@@ -426,9 +426,12 @@ namespace LDTeditor
         private static Bitmap CreateMessageImage(string message)
         {
             Bitmap bitmap = new Bitmap(1024, 1024);
-            Graphics graphics = Graphics.FromImage(bitmap);
-            Font font = new Font("Arial", 26f);
-            graphics.DrawString(message, font, new SolidBrush(Color.FromArgb(128, 0, 0, 0)), 100f, 400f);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            using (Font font = new Font("Arial", 26f))
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(128, 0, 0, 0)))
+            {
+                graphics.DrawString(message, font, brush, 100f, 400f);
+            }
             return bitmap;
         }
 
@@ -604,7 +607,7 @@ namespace LDTeditor
         private void WriteToLdt(string filePath)
         {
             _isLightOutputRatioFactorChanged = false;
-            StreamWriter writer = new StreamWriter(filePath);
+            StringWriter writer = new StringWriter();
             writer.WriteLine(txtManuf.Text);
             writer.WriteLine(cmbTypeIndicator.SelectedIndex + 1);
             writer.WriteLine((int)Ldt.SymmetrieIndicator);
@@ -728,7 +731,7 @@ namespace LDTeditor
                     break;
                 }
             }
-            writer.Close();
+            File.WriteAllText(filePath, writer.ToString());
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -1402,6 +1405,11 @@ namespace LDTeditor
             {
                 plane = 0;
             }
+            // The grid's columns start at the first shown plane.
+            for (int hidden = 0; !IsShownPlane(hidden); hidden++)
+            {
+                plane++;
+            }
             _lvkViewer.ShownPlaneAngles[0] = (float)Ldt.AnglesC[plane];
             SetImage();
             _lvkViewer.SetPicture(_polarDiagram);
@@ -1435,6 +1443,7 @@ namespace LDTeditor
             {
                 angles.Add(60f);
             }
+            ShownPlaneCount = _lvkViewer.ShownPlaneCount = angles.Count;
             for (int index = 0; index < 10; index++)
             {
                 if (index >= angles.Count)
@@ -1442,11 +1451,10 @@ namespace LDTeditor
                     angles.Add(-1f);
                 }
                 ShownPlaneAngles[index] = _lvkViewer.ShownPlaneAngles[index] = angles[index];
-                ShownPlaneCount = _lvkViewer.ShownPlaneCount = angles.Count;
             }
             SetImage();
             _lvkViewer.SetPicture(_polarDiagram);
-            MessageBox.Show("Zeit: " + (DateTime.Now - start));
+            Debug.WriteLine("Zeit: " + (DateTime.Now - start));
         }
 
         private void Form1_DragDrop(object sender, DragEventArgs e)
@@ -1520,8 +1528,9 @@ namespace LDTeditor
             {
                 Clipboard.SetDataObject(TableToString(table), true, 3, 2);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Properties.Resources.msgError, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             dgvLuminousIntensity.MultiSelect = false;
         }

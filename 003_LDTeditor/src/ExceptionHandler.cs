@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using System.Runtime.ExceptionServices;
 
 namespace LDTeditor
 {
@@ -98,7 +99,7 @@ namespace LDTeditor
             // Rethrowing leaves the method, so when ReThrowException and ExitApplication are both
             // set, the exit step never runs.
             if (IsFlagSet(ExceptionBehaviours.ReThrowException))
-                throw ex;
+                ExceptionDispatchInfo.Capture(ex).Throw();
 
             if (IsFlagSet(ExceptionBehaviours.ExitApplication))
             {

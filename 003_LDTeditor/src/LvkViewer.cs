@@ -154,6 +154,7 @@ namespace LDTeditor
                 if (File.Exists(fullFileName))
                     File.Copy(fullFileName, saveFileDlgPCX.FileName, true);
             }
+            saveFileDlgPCX.Dispose();
         }
         #endregion
 

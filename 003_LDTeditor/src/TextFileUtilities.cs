@@ -17,9 +17,9 @@ namespace LDTeditor
 		/// </summary>
 		public static void WriteToTextFile(string fileName, string text, bool append, Encoding encoding)
 		{
-			if (!Directory.Exists(Path.GetDirectoryName(fileName)))
+			if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(fileName))))
 			{
-				Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+				Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(fileName)));
 			}
 			using (StreamWriter sw = new StreamWriter(fileName, append, encoding))
 			{

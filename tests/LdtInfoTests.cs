@@ -48,10 +48,18 @@ namespace LDTeditor.Tests
             LdtInfo ldt = new LdtInfo();
             ldt.ReadFile(path);
 
-            ldt.CreateDiagram(diagramType, path, 300, 200);
+            LdtInfo fromFile = new LdtInfo();
+            fromFile.ReadFile(path);
 
-            Image image = new[] { ldt.PolarDiagram, ldt.CartesianDiagram, ldt.ConeDiagram, ldt.UgrDiagram }.Single(diagram => diagram != null);
-            Assert.Equal(new Size(300, 200), image.Size);
+            ldt.CreateDiagram(diagramType, path, 300, 200);
+            fromFile.CreateDiagramFromFile(diagramType, path, 300, 200);
+
+            foreach (LdtInfo drawn in new[] { ldt, fromFile })
+            {
+                Image[] images = { drawn.PolarDiagram, drawn.ConeDiagram, drawn.UgrDiagram, drawn.CartesianDiagram };
+                Assert.Equal(new Size(300, 200), images.Single(diagram => diagram != null).Size);
+                Assert.NotNull(images[(int)diagramType]);
+            }
         }
 
         /// <summary>

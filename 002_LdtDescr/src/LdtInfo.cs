@@ -390,8 +390,9 @@ namespace LdtDescr
         /// <param name="fileName"></param>
         public void ReadFile(string fileName)
         {
-            // Read the file.
-            StreamReader file = new StreamReader(fileName);
+            // Read the file. It is read whole into memory first, so that no handle stays open when
+            // a line below fails to parse.
+            StringReader file = new StringReader(File.ReadAllText(fileName));
 
             // Every field is taken from the next line in turn, so these statements must keep
             // exactly the order of the lines in the file. Moving, adding or dropping one shifts
@@ -566,11 +567,34 @@ namespace LdtDescr
             {
                 return;
             }
-            // The image is written next to the input file, with ".ugr" appended to the full path,
-            // and then read back. The folder therefore has to be writable, and an existing file of
-            // that name is replaced.
-            LuminaireGraphicsCreator.SaveConeDiag(irrelevant, this.ConeSettings, pathToLdt + ".ugr");
-            this.UgrDiagram = Imaging.FileToImage(pathToLdt + ".ugr");
+            // The diagram asked is drawn in the size asked, written next to the input file, with
+            // ".ugr" appended to the full path, and then read back. The folder therefore has to be
+            // writable, and an existing file of that name is replaced.
+            string imagePath = pathToLdt + ".ugr";
+            SizeF size = new SizeF(width, height);
+            switch (diagramType)
+            {
+                case DiagramType.PolarDiagram:
+                    this.PolarSettings.FrameSize = size;
+                    File.WriteAllBytes(imagePath, LuminaireGraphicsCreator.CreatePolarLdc(irrelevant, this.PolarSettings));
+                    this.PolarDiagram = Imaging.FileToImage(imagePath);
+                    break;
+                case DiagramType.CartesianDiagram:
+                    this.CartesianSettings.FrameSize = size;
+                    File.WriteAllBytes(imagePath, LuminaireGraphicsCreator.CreateCartesianLdc(irrelevant, this.CartesianSettings));
+                    this.CartesianDiagram = Imaging.FileToImage(imagePath);
+                    break;
+                case DiagramType.ConeDiagram:
+                    this.ConeSettings.FrameSize = size;
+                    LuminaireGraphicsCreator.SaveConeDiag(irrelevant, this.ConeSettings, imagePath);
+                    this.ConeDiagram = Imaging.FileToImage(imagePath);
+                    break;
+                case DiagramType.UgrDiagram:
+                    this.UgrSettings.FrameSize = size;
+                    File.WriteAllBytes(imagePath, LuminaireGraphicsCreator.CreateUgrDiag(irrelevant, this.UgrSettings));
+                    this.UgrDiagram = Imaging.FileToImage(imagePath);
+                    break;
+            }
         }
 
         /// <summary>
@@ -590,18 +614,15 @@ namespace LdtDescr
 
         /// <summary>
         /// Returns null for a null array. Any other bytes must hold an image format that
-        /// Image.FromStream can decode.
+        /// Image.FromStream can decode. The stream stays open for the image's lifetime, as
+        /// Image.FromStream requires.
         /// </summary>
         private static Image ByteToImage(byte[] bytes)
         {
             Image image = null;
             if (null != bytes)
             {
-                using (MemoryStream memoryStream = new MemoryStream(bytes))
-                {
-                    image = Image.FromStream(memoryStream);
-                    memoryStream.Close();
-                }
+                image = Image.FromStream(new MemoryStream(bytes));
             }
             return image;
         }

@@ -3888,7 +3888,7 @@ internal partial class Module1
 						{
 							// If the large growth fails, a retry adds just 4 slots. Only if that
 							// also fails does the outer catch leave the result at -1.
-							IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4 + 8)));
+							IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4 + 16)));
 							end = (delegate*<void>*)((byte*)grown.ToPointer() + usedBytes);
 							begin = (delegate*<void>*)grown.ToPointer();
 							*__pexit_list_size = *__pexit_list_size + 4;

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using System.Security;
 using Calc = Dial.Ralneren.LuminairePutInGraphs.Calculations;
 
-// The part of Module1 that the decompiled file refers to but does not hold: the state and the
+// The part of Module1 that Module1.cs refers to but does not hold: the state and the
 // routines of the native C++/CLI start-up code and of the C++ library templates it instantiated.
 // They live in the native image, like Module1's other extern functions, so they are declared
 // here and not rebuilt.
@@ -82,7 +82,7 @@ internal partial class Module1
     internal static extern void agf();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void agt(b.LanguageSupport* p0);
+    internal unsafe static extern void agt(CrtImplementationDetails.LanguageSupport* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     internal static extern void agw();

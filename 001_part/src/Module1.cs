@@ -16,22 +16,22 @@ internal partial class Module1
 	internal static int moduleUninitialized;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State nativeInitState;
+	internal static CrtImplementationDetails.Progress.State nativeInitState;
 
 	[FixedAddressValueType]
 	internal static bool initializedFlag;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State perProcessInitState;
+	internal static CrtImplementationDetails.Progress.State perProcessInitState;
 
 	[FixedAddressValueType]
 	internal static int moduleInitialized;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State perAppDomainInitState;
+	internal static CrtImplementationDetails.Progress.State perAppDomainInitState;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State vtablesInitState;
+	internal static CrtImplementationDetails.Progress.State vtablesInitState;
 
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
@@ -1919,7 +1919,7 @@ internal partial class Module1
 		*(int*)((IntPtr)f + 8) = 0;
 	}
 
-	internal unsafe static std.cn* FloatValConstruct(std.cn* f, std.ci* _Al)
+	internal unsafe static std.FloatVal* FloatValConstruct(std.FloatVal* f, std.ci* _Al)
 	{
 		*(int*)f = 0;
 		*(int*)((IntPtr)f + 4) = 0;
@@ -1927,7 +1927,7 @@ internal partial class Module1
 		return f;
 	}
 
-	internal unsafe static void FloatValDestruct(std.cn* f)
+	internal unsafe static void FloatValDestruct(std.FloatVal* f)
 	{
 	}
 
@@ -3448,22 +3448,22 @@ internal partial class Module1
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void RegisterModuleUninitializer(EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[SecuritySafeCritical]
@@ -3522,26 +3522,26 @@ internal partial class Module1
 
 	internal static void InitializePerAppDomainState()
 	{
-		perAppDomainInitState = (b.Progress.State)0;
+		perAppDomainInitState = (CrtImplementationDetails.Progress.State)0;
 	}
 
 	internal static void InitializePerProcessState()
 	{
-		perProcessInitState = (b.Progress.State)0;
+		perProcessInitState = (CrtImplementationDetails.Progress.State)0;
 	}
 
 	internal static void InitializeVtablesState()
 	{
-		vtablesInitState = (b.Progress.State)0;
+		vtablesInitState = (CrtImplementationDetails.Progress.State)0;
 	}
 
 	internal static void InitializeNativeState()
 	{
-		nativeInitState = (b.Progress.State)0;
+		nativeInitState = (CrtImplementationDetails.Progress.State)0;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* f)
+	internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* f)
 	{
 		// The handle's message is updated before each start-up stage, so a failure reports the
 		// stage that was running.
@@ -3551,13 +3551,13 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void InitializeUninitializer(b.LanguageSupport* f)
+	internal unsafe static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* f)
 	{
 		HandleSetString((gw*)f, "The C++ module failed to load during registration for the unload events.\n");
 		// DomainUnload is registered so the per-domain exit list runs when this app domain
 		// unloads.
 		EventHandler handler = new EventHandler(DomainUnload);
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[SecurityCritical]
@@ -3606,7 +3606,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void CleanupAfterLoadFailure(b.LanguageSupport* f, Exception innerException)
+	internal unsafe static void CleanupAfterLoadFailure(CrtImplementationDetails.LanguageSupport* f, Exception innerException)
 	{
 		try
 		{
@@ -3630,14 +3630,14 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static b.LanguageSupport* LanguageSupportConstruct(b.LanguageSupport* f)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* f)
 	{
 		HandleConstruct((gw*)f);
 		return f;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void LanguageSupportDestruct(b.LanguageSupport* f)
+	internal unsafe static void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* f)
 	{
 		HandleDestruct((gw*)f);
 	}
@@ -3645,7 +3645,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void LanguageSupportInitialize(b.LanguageSupport* f)
+	internal unsafe static void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* f)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
@@ -3674,7 +3674,7 @@ internal partial class Module1
 			}
 			// Every failure becomes a ModuleLoadException carrying the message of the stage that
 			// failed.
-			throw new b.ModuleLoadException(HandleGetString((gw*)f), innerException);
+			throw new CrtImplementationDetails.ModuleLoadException(HandleGetString((gw*)f), innerException);
 		}
 		catch
 		{
@@ -3682,7 +3682,7 @@ internal partial class Module1
 			{
 				CleanupAfterLoadFailure(f, null);
 			}
-			throw new b.ModuleLoadException(HandleGetString((gw*)f), (Exception)null);
+			throw new CrtImplementationDetails.ModuleLoadException(HandleGetString((gw*)f), (Exception)null);
 		}
 	}
 
@@ -3953,8 +3953,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		// Any type in this assembly would identify the module. b.ThisModule is the one used.
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		// Any type in this assembly would identify the module. CrtImplementationDetails.ThisModule is the one used.
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]

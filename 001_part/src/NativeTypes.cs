@@ -16,7 +16,7 @@ internal struct gw { }
 internal struct Eulumdat2Adapter { }
 internal struct StdEquipment { }
 
-namespace b
+namespace CrtImplementationDetails
 {
     internal class ThisModule { }
 }

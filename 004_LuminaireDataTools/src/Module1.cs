@@ -15,22 +15,22 @@ internal unsafe partial class Module1
     internal static int domainUninitialized;
 
     [FixedAddressValueType]
-    internal static b.Progress.State perAppDomainProgress;
+    internal static CrtImplementationDetails.Progress.State perAppDomainProgress;
 
     [FixedAddressValueType]
     internal static bool isDefaultDomain;
 
     [FixedAddressValueType]
-    internal static b.Progress.State nativeProgress;
+    internal static CrtImplementationDetails.Progress.State nativeProgress;
 
     [FixedAddressValueType]
     internal static int domainInitialized;
 
     [FixedAddressValueType]
-    internal static b.Progress.State vtablesProgress;
+    internal static CrtImplementationDetails.Progress.State vtablesProgress;
 
     [FixedAddressValueType]
-    internal static b.Progress.State perProcessProgress;
+    internal static CrtImplementationDetails.Progress.State perProcessProgress;
 
     [FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
@@ -95,15 +95,15 @@ internal unsafe partial class Module1
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern std.ad* CopyNarrowString(std.ad* p0, std.ad* p1);
+    public static extern std.NarrowString* CopyNarrowString(std.NarrowString* p0, std.NarrowString* p1);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern void DestroyNarrowString(std.ad* p0);
+    public static extern void DestroyNarrowString(std.NarrowString* p0);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern sbyte* GetNarrowStringChars(std.ad* p0);
+    public static extern sbyte* GetNarrowStringChars(std.NarrowString* p0);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -155,32 +155,32 @@ internal unsafe partial class Module1
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern std.cn* ConstructWideString(std.cn* p0);
+    public static extern std.WideString* ConstructWideString(std.WideString* p0);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern std.cn* ConstructWideString(std.cn* p0, char* p1);
+    public static extern std.WideString* ConstructWideString(std.WideString* p0, char* p1);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern std.cn* ConstructWideString(std.cn* p0, std.cn* p1);
+    public static extern std.WideString* ConstructWideString(std.WideString* p0, std.WideString* p1);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern void DestroyWideString(std.cn* p0);
+    public static extern void DestroyWideString(std.WideString* p0);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern std.cn* AssignWideString(std.cn* p0, std.cn* p1);
+    public static extern std.WideString* AssignWideString(std.WideString* p0, std.WideString* p1);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern char* GetWideStringChars(std.cn* p0);
+    public static extern char* GetWideStringChars(std.WideString* p0);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool IsWideStringEmpty(std.cn* p0);
+    public static extern bool IsWideStringEmpty(std.WideString* p0);
 
     [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
     public static extern double CalculatePhotometricValue(Graphs.IBasicPhotometricData* p0, double p1, double p2, double p3, double p4);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int GetPhotometricTexts(Graphs.IBasicPhotometricData* p0, std.cn* p1, std.cn* p2, std.cn* p3, std.cn* p4);
+    public static extern int GetPhotometricTexts(Graphs.IBasicPhotometricData* p0, std.WideString* p1, std.WideString* p2, std.WideString* p3, std.WideString* p4);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern int CalculateUgr(Graphs.IBasicPhotometricData* p0, double* p1, Graphs.UGRCalcData* p2);
@@ -223,38 +223,38 @@ internal unsafe partial class Module1
     public static extern int ReadEulumdatFromBuffer(byte* p0, int p1, Graphs.IEulumdat* p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ReadEulumdatFromFile(std.cn* p0, Graphs.IEulumdat* p1);
+    public static extern int ReadEulumdatFromFile(std.WideString* p0, Graphs.IEulumdat* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool CheckFile(std.cn* p0);
+    public static extern bool CheckFile(std.WideString* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int WriteUgrDiagram(Graphs.IBasicPhotometricData* p0, Graphs.UGRDiagSettings* p1, std.cn* p2);
+    public static extern int WriteUgrDiagram(Graphs.IBasicPhotometricData* p0, Graphs.UGRDiagSettings* p1, std.WideString* p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern int CreateUgrDiagram(Graphs.IBasicPhotometricData* p0, Graphs.UGRDiagSettings* p1, void** p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int WriteLuminanceDiagram(Graphs.IBasicPhotometricData* p0, Graphs.LuminanceDiagSettings* p1, std.cn* p2);
+    public static extern int WriteLuminanceDiagram(Graphs.IBasicPhotometricData* p0, Graphs.LuminanceDiagSettings* p1, std.WideString* p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern int CreateLuminanceDiagram(Graphs.IBasicPhotometricData* p0, Graphs.LuminanceDiagSettings* p1, void** p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int WriteConeDiagram(Graphs.IBasicPhotometricData* p0, Graphs.ConeDiagSettings* p1, std.cn* p2);
+    public static extern int WriteConeDiagram(Graphs.IBasicPhotometricData* p0, Graphs.ConeDiagSettings* p1, std.WideString* p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern int CreateConeDiagram(Graphs.IBasicPhotometricData* p0, Graphs.ConeDiagSettings* p1, void** p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int WriteCartesianLdc(Graphs.IBasicPhotometricData* p0, Graphs.CartLVKSettings* p1, std.cn* p2);
+    public static extern int WriteCartesianLdc(Graphs.IBasicPhotometricData* p0, Graphs.CartLVKSettings* p1, std.WideString* p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern int CreateCartesianLdc(Graphs.IBasicPhotometricData* p0, Graphs.CartLVKSettings* p1, void** p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int WritePolarLdc(Graphs.IBasicPhotometricData* p0, Graphs.PolarLVKSettings* p1, std.cn* p2);
+    public static extern int WritePolarLdc(Graphs.IBasicPhotometricData* p0, Graphs.PolarLVKSettings* p1, std.WideString* p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern int CreatePolarLdc(Graphs.IBasicPhotometricData* p0, Graphs.PolarLVKSettings* p1, void** p2);
@@ -329,7 +329,7 @@ internal unsafe partial class Module1
     {
         // Initialization is needed when one of the two paths is pending and its flag is not yet
         // set. For the second path, the native startup state must also still be uninitialized.
-        if ((lp() && !fi) || (lq() && !fk && __native_startup_state == __enative_startup_state.__uninitialized))
+        if ((HasPerProcess() && !InitializedPerProcess) || (HasNative() && !InitializedNative && __native_startup_state == __enative_startup_state.__uninitialized))
         {
             return true;
         }
@@ -339,7 +339,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool GetDomainFlag()
     {
-        return fj;
+        return Entered;
     }
 
     internal static void ResetInitialized()
@@ -359,35 +359,35 @@ internal unsafe partial class Module1
 
     internal static void ResetVtablesProgress()
     {
-        vtablesProgress = b.Progress.State.NotStarted;
+        vtablesProgress = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetNativeProgress()
     {
-        nativeProgress = b.Progress.State.NotStarted;
+        nativeProgress = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetPerProcessProgress()
     {
-        perProcessProgress = b.Progress.State.NotStarted;
+        perProcessProgress = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetPerAppDomainProgress()
     {
-        perAppDomainProgress = b.Progress.State.NotStarted;
+        perAppDomainProgress = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
-    internal static void InitializeDefaultAppDomain(b.LanguageSupport* p0)
+    internal static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* p0)
     {
         // The message names this stage in case the default-domain setup that follows throws.
-        SetMessage((e*)p0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        lt();
+        SetMessage((MessageHandle*)p0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        _InitializeDefaultAppDomain();
     }
 
     [DebuggerStepThrough]
-    internal static void RegisterUnloadEvents(b.LanguageSupport* p0)
+    internal static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* p0)
     {
-        SetMessage((e*)p0, "The C++ module failed to load during registration for the unload events.\n");
+        SetMessage((MessageHandle*)p0, "The C++ module failed to load during registration for the unload events.\n");
         // The handler is registered so the domain's exit callbacks and the last-reference teardown
         // run on unload.
         RegisterDomainUnload(new EventHandler(OnDomainUnload));
@@ -404,17 +404,17 @@ internal unsafe partial class Module1
         // The exit callbacks run first. The native runtime exit and the state reset happen only
         // when the flag is set, and that flag is then cleared so the exit does not repeat.
         _exit_callback();
-        fi = false;
-        if (ft)
+        InitializedPerProcess = false;
+        if (InitializedNativeFromCCTOR)
         {
             _cexit();
             // After the native exit, the startup state goes back to uninitialized, so a later load
             // can start the module again.
             __native_startup_state = __enative_startup_state.__uninitialized;
-            ft = false;
+            InitializedNativeFromCCTOR = false;
         }
         // This flag is cleared on every exit path, whether or not the native runtime exit ran.
-        fk = false;
+        InitializedNative = false;
         return 0;
     }
 
@@ -428,30 +428,30 @@ internal unsafe partial class Module1
         {
             // The decrement is taken before the callbacks run. Teardown happens only when this was
             // the last reference.
-            bool flag = Interlocked.Decrement(ref fl) == 0;
+            bool flag = Interlocked.Decrement(ref DomainCount) == 0;
             _app_exit_callback();
             if (flag)
             {
                 // Process-wide teardown runs only when the last domain unloads.
-                mk();
+                UninitializeProcess();
             }
         }
     }
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static void Cleanup(b.LanguageSupport* p0, Exception innerException)
+    internal static void Cleanup(CrtImplementationDetails.LanguageSupport* p0, Exception innerException)
     {
         try
         {
             // When the count drops to zero this is the last domain using the module, so the
             // process-wide teardown runs after the domain's exit callbacks.
-            bool flag = Interlocked.Decrement(ref fl) == 0;
+            bool flag = Interlocked.Decrement(ref DomainCount) == 0;
             RunAppExitCallbacks();
             if (flag)
             {
                 // This is the same last-reference teardown as on domain unload.
-                mk();
+                UninitializeProcess();
             }
         }
         catch (Exception ex)
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
-    internal static void Initialize(b.LanguageSupport* p0)
+    internal static void Initialize(CrtImplementationDetails.LanguageSupport* p0)
     {
         bool flag = false;
         RuntimeHelpers.PrepareConstrainedRegions();
@@ -473,17 +473,17 @@ internal unsafe partial class Module1
         {
             // The message is set before each stage, so a load failure reports the stage that was
             // running.
-            SetMessage((e*)p0, "The C++ module failed to load.\n");
+            SetMessage((MessageHandle*)p0, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref fl);
+                Interlocked.Increment(ref DomainCount);
                 flag = true;
             }
-            mh(p0);
+            _Initialize(p0);
         }
         catch (Exception ex)
         {
@@ -495,7 +495,7 @@ internal unsafe partial class Module1
             }
             // The failure is raised again as a module load exception carrying the stage message
             // and the original exception.
-            ThrowModuleLoadException(GetMessage((e*)p0), ex);
+            ThrowModuleLoadException(GetMessage((MessageHandle*)p0), ex);
         }
         catch
         {
@@ -503,33 +503,33 @@ internal unsafe partial class Module1
             {
                 Cleanup(p0, null);
             }
-            ThrowModuleLoadException(GetMessage((e*)p0), (Exception)null);
+            ThrowModuleLoadException(GetMessage((MessageHandle*)p0), null);
         }
     }
 
-    internal static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* p0)
+    internal static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* p0)
     {
         // The language support object begins with the message handle slot, so it is passed on
         // under that view.
-        AllocateMessageHandle((e*)p0);
+        AllocateMessageHandle((MessageHandle*)p0);
         return p0;
     }
 
-    internal static void DestroyLanguageSupport(b.LanguageSupport* p0)
+    internal static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* p0)
     {
         // This frees the handle that ConstructLanguageSupport allocated.
-        FreeMessageHandle((e*)p0);
+        FreeMessageHandle((MessageHandle*)p0);
     }
 
     [DebuggerStepThrough]
-    internal static e* AllocateMessageHandle(e* p0)
+    internal static MessageHandle* AllocateMessageHandle(MessageHandle* p0)
     {
         *(IntPtr*)p0 = (IntPtr)GCHandle.Alloc(null);
         return p0;
     }
 
     [DebuggerStepThrough]
-    internal static void FreeMessageHandle(e* p0)
+    internal static void FreeMessageHandle(MessageHandle* p0)
     {
         // The handle is freed and the slot zeroed, so a later read finds IntPtr.Zero instead of a
         // freed handle.
@@ -539,7 +539,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static e* SetMessage(e* p0, string pString)
+    internal static MessageHandle* SetMessage(MessageHandle* p0, string pString)
     {
         GCHandle gCHandle = (GCHandle)(*(IntPtr*)p0);
         // The handle's target is replaced; no new handle is allocated. The slot must already hold
@@ -548,7 +548,7 @@ internal unsafe partial class Module1
         return p0;
     }
 
-    internal static string GetMessage(e* p0)
+    internal static string GetMessage(MessageHandle* p0)
     {
         GCHandle gCHandle = (GCHandle)(*(IntPtr*)p0);
         // This returns null if no message was set since the handle was allocated.
@@ -566,15 +566,13 @@ internal unsafe partial class Module1
     {
         // The message string of the native logic_error sits 12 bytes into the object. This offset
         // depends on the native exception layout.
-        sbyte* result = GetNarrowStringChars((std.ad*)((byte*)p0 + 12));
-        return result;
+        return GetNarrowStringChars((std.NarrowString*)((byte*)p0 + 12));
     }
 
     internal static sbyte* GetRuntimeErrorWhat(std.runtime_error* p0)
     {
         // runtime_error keeps its message string at the same offset of 12 bytes.
-        sbyte* result = GetNarrowStringChars((std.ad*)((byte*)p0 + 12));
-        return result;
+        return GetNarrowStringChars((std.NarrowString*)((byte*)p0 + 12));
     }
 
     internal static void _AtModuleExit_m(delegate*<void> pf)
@@ -613,10 +611,10 @@ internal unsafe partial class Module1
             }
             // Each node is unlinked before it is deleted, so the head never points at a freed
             // node.
-            while (hp != null)
+            while (_Fac_head != null)
             {
-                ptr = hp;
-                hp = *(std._Fac_node**)hp;
+                ptr = _Fac_head;
+                _Fac_head = *(std._Fac_node**)_Fac_head;
                 DeleteFacNode(ptr, 1u);
             }
         }
@@ -632,20 +630,20 @@ internal unsafe partial class Module1
 
     internal static void* DeleteFacNode(std._Fac_node* p0, uint p1)
     {
-        nn(p0);
+        DestroyFacNode(p0);
         // Bit 0 of the flag asks for the node's memory to be released as well as torn down.
         if ((p1 & 1) != 0)
         {
-            delete((void*)p0);
+            delete(p0);
         }
-        return (void*)p0;
+        return p0;
     }
 
     internal static void RegisterFacet(std.locale.facet* p0)
     {
         // The tidy routine is registered only when the first facet goes on the list, so it runs
         // once per list and frees every node.
-        if (hp == null)
+        if (_Fac_head == null)
         {
             _AtModuleExit_m(&_Fac_tidy_m);
         }
@@ -658,7 +656,7 @@ internal unsafe partial class Module1
         {
             if (ptr != null)
             {
-                *(std._Fac_node**)ptr = hp;
+                *(std._Fac_node**)ptr = _Fac_head;
                 *(std.locale.facet**)((byte*)ptr + 4) = p0;
                 _Nextarg = ptr;
             }
@@ -674,15 +672,15 @@ internal unsafe partial class Module1
             // stays allocated without being linked.
             if (!flag)
             {
-                delete((void*)ptr);
+                delete(ptr);
             }
         }
         // The new node becomes the head, so the list is in reverse order of registration.
-        hp = _Nextarg;
+        _Fac_head = _Nextarg;
     }
 
     [SpecialName]
-    internal static std.ay* AssignListNode(std.ay* p0, std.ay* p1)
+    internal static std.ListNode* AssignListNode(std.ListNode* p0, std.ListNode* p1)
     {
         // This returns the target unchanged, the same as the container base assignment.
         return p0;
@@ -705,14 +703,14 @@ internal unsafe partial class Module1
     {
         // The stored handle is cleared before the new object is installed.
         lockHandle = null;
-        nu(value);
+        StoreLockObject(value);
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
-        return nv() != null;
+        return LoadLockObject() != null;
     }
 
     [DebuggerStepThrough]
@@ -724,7 +722,7 @@ internal unsafe partial class Module1
         {
             object value = new object();
             lockHandle = null;
-            nu(value);
+            StoreLockObject(value);
             lockRefCount = 0;
         }
         lockRefCount++;
@@ -738,7 +736,7 @@ internal unsafe partial class Module1
         lockRefCount--;
         if (lockRefCount == 0)
         {
-            nw();
+            DestroyLockObject();
         }
     }
 
@@ -746,14 +744,14 @@ internal unsafe partial class Module1
     internal static void EnterLock()
     {
         // The lock must be initialized first, because Monitor.Enter throws on a null object.
-        Monitor.Enter(nv());
+        Monitor.Enter(LoadLockObject());
     }
 
     [DebuggerStepThrough]
     internal static void ExitLock()
     {
         // Exit must be called on the thread that entered the lock.
-        Monitor.Exit(nv());
+        Monitor.Exit(LoadLockObject());
     }
 
     [DebuggerStepThrough]
@@ -765,7 +763,7 @@ internal unsafe partial class Module1
         // must not call TryExitLock after a false result.
         if (IsLockInitialized())
         {
-            Monitor.Enter(nv());
+            Monitor.Enter(LoadLockObject());
             result = true;
         }
         return result;
@@ -779,7 +777,7 @@ internal unsafe partial class Module1
         // Exit is attempted only when the lock exists, matching TryEnterLock.
         if (IsLockInitialized())
         {
-            Monitor.Exit(nv());
+            Monitor.Exit(LoadLockObject());
             result = true;
         }
         return result;
@@ -802,7 +800,7 @@ internal unsafe partial class Module1
         lockRefCount--;
         if (lockRefCount == 0)
         {
-            nw();
+            DestroyLockObject();
         }
     }
 
@@ -818,9 +816,9 @@ internal unsafe partial class Module1
             IntPtr intPtr = Marshal.AllocHGlobal(128);
             // The table start is stored encoded. The end pointer starts equal to the start, which
             // means the list is empty.
-            jf = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-            jg = jf;
-            je = 32u;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             // 1 is returned only if the lock came up and the table was allocated. Otherwise 0 is
             // returned.
             num = 1;
@@ -848,7 +846,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]
@@ -862,7 +860,7 @@ internal unsafe partial class Module1
         return (delegate*<void*>)functionPointer.ToPointer();
     }
 
-    internal static string ToManagedString(std.cn* s)
+    internal static string ToManagedString(std.WideString* s)
     {
         string result;
         // An empty native string becomes string.Empty, so the managed setters never receive null
@@ -898,31 +896,31 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int SetFamily(Eulumdat2Adapter* p, std.cn* newVal)
+    internal static int SetFamily(Eulumdat2Adapter* p, std.WideString* newVal)
     {
         GetEulumdat2(p).Family = ToManagedString(newVal);
         return 0;
     }
 
-    internal static int SetDescriptionText(Eulumdat2Adapter* p, ushort langid, std.cn* newVal)
+    internal static int SetDescriptionText(Eulumdat2Adapter* p, ushort langid, std.WideString* newVal)
     {
         GetEulumdat2(p).set_DescriptionText(langid, ToManagedString(newVal));
         return 0;
     }
 
-    internal static int SetLocalizedText(Eulumdat2Adapter* p, ushort langid, std.cn* newVal)
+    internal static int SetLocalizedText(Eulumdat2Adapter* p, ushort langid, std.WideString* newVal)
     {
         GetEulumdat2(p)[langid] = ToManagedString(newVal);
         return 0;
     }
 
-    internal static int SetDrawingFilename(Eulumdat2Adapter* p, std.cn* newVal)
+    internal static int SetDrawingFilename(Eulumdat2Adapter* p, std.WideString* newVal)
     {
         GetEulumdat2(p).DrawingFilename = ToManagedString(newVal);
         return 0;
     }
 
-    internal static int SetImageFilename(Eulumdat2Adapter* p, std.cn* newVal)
+    internal static int SetImageFilename(Eulumdat2Adapter* p, std.WideString* newVal)
     {
         GetEulumdat2(p).ImageFilename = ToManagedString(newVal);
         return 0;
@@ -953,7 +951,7 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int SetLampTypeIlcos(Eulumdat2Adapter* p, std.cn* newVal)
+    internal static int SetLampTypeIlcos(Eulumdat2Adapter* p, std.WideString* newVal)
     {
         GetEulumdat2(p).LampTypeIlcos = ToManagedString(newVal);
         return 0;
@@ -1365,7 +1363,7 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int GetSymmetry(dk* p, Graphs.LDTSymmetry* pVal)
+    internal static int GetSymmetry(EulumdatPhotometricAdapter* p, Graphs.LDTSymmetry* pVal)
     {
         int result;
         if (pVal == null)
@@ -1382,7 +1380,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumLength(dk* p, double* pVal)
+    internal static int GetLumLength(EulumdatPhotometricAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1397,7 +1395,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumWidth(dk* p, double* pVal)
+    internal static int GetLumWidth(EulumdatPhotometricAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1412,7 +1410,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumHeightC0(dk* p, double* pVal)
+    internal static int GetLumHeightC0(EulumdatPhotometricAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1427,7 +1425,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumHeightC90(dk* p, double* pVal)
+    internal static int GetLumHeightC90(EulumdatPhotometricAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1442,7 +1440,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumHeightC180(dk* p, double* pVal)
+    internal static int GetLumHeightC180(EulumdatPhotometricAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1457,7 +1455,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumHeightC270(dk* p, double* pVal)
+    internal static int GetLumHeightC270(EulumdatPhotometricAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1472,15 +1470,14 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetTotalFlux(dk* p, double* pVal)
+    internal static int GetTotalFlux(EulumdatPhotometricAdapter* p, double* pVal)
     {
         *pVal = GetPhotometricData(p).TotalFlux;
         return 0;
     }
 
-    internal static int GetCPlanes(dk* p, int* pnPlanes, float** ppPlanes)
+    internal static int GetCPlanes(EulumdatPhotometricAdapter* p, int* pnPlanes, float** ppPlanes)
     {
-        float[] array = null;
         int result;
         if (pnPlanes == null)
         {
@@ -1496,7 +1493,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            array = GetPhotometricData(p).CPlanes;
+            float[] array = GetPhotometricData(p).CPlanes;
             // Array.Length is never negative, so the uint cast keeps the count unchanged.
             uint num = (uint)array.Length;
             uint cb;
@@ -1525,9 +1522,8 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetGAngles(dk* p, int* pnAngles, float** ppAngles)
+    internal static int GetGAngles(EulumdatPhotometricAdapter* p, int* pnAngles, float** ppAngles)
     {
-        float[] array = null;
         int result;
         if (pnAngles == null)
         {
@@ -1539,7 +1535,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            array = GetPhotometricData(p).GAngles;
+            float[] array = GetPhotometricData(p).GAngles;
             uint num = (uint)array.Length;
             uint cb;
             if (num <= 1073741823)
@@ -1560,7 +1556,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetIntensities(dk* p, int* pnCPlanes, int* pnGAngles, float** ppValues)
+    internal static int GetIntensities(EulumdatPhotometricAdapter* p, int* pnCPlanes, int* pnGAngles, float** ppValues)
     {
         int result;
         if (pnCPlanes == null)
@@ -1607,13 +1603,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetManufacturer(dl* p, std.cn* newVal)
+    internal static int SetManufacturer(EulumdatAdapter* p, std.WideString* newVal)
     {
         GetEulumdat(p).Manufacturer = ToManagedString(newVal);
         return 0;
     }
 
-    internal static int GetLdtType(dl* p, Graphs.LDTType* pVal)
+    internal static int GetLdtType(EulumdatAdapter* p, Graphs.LDTType* pVal)
     {
         int result;
         if (pVal == null)
@@ -1628,21 +1624,21 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetLdtType(dl* p, Graphs.LDTType newVal)
+    internal static int SetLdtType(EulumdatAdapter* p, Graphs.LDTType newVal)
     {
         // The LDT type is mapped by numeric value onto the managed enum.
         GetEulumdat(p).Type = (LdtType)Enum.ToObject(typeof(LdtType), (int)newVal);
         return 0;
     }
 
-    internal static int SetSymmetry(dl* p, Graphs.LDTSymmetry newVal)
+    internal static int SetSymmetry(EulumdatAdapter* p, Graphs.LDTSymmetry newVal)
     {
         // The symmetry is mapped by number; an undefined code is stored without a check.
         GetEulumdat(p).Symmetry = (LdtSymmetry)Enum.ToObject(typeof(LdtSymmetry), (int)newVal);
         return 0;
     }
 
-    internal static int GetNrCPlanes(dl* p, int* pVal)
+    internal static int GetNrCPlanes(EulumdatAdapter* p, int* pVal)
     {
         int result;
         if (pVal == null)
@@ -1657,7 +1653,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetDeltaC(dl* p, float* pVal)
+    internal static int GetDeltaC(EulumdatAdapter* p, float* pVal)
     {
         int result;
         if (pVal == null)
@@ -1672,14 +1668,14 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetDeltaC(dl* p, float newVal)
+    internal static int SetDeltaC(EulumdatAdapter* p, float newVal)
     {
         GetEulumdat(p).DeltaC = newVal;
         // The C-plane step is stored as given and is not checked against the stored planes.
         return 0;
     }
 
-    internal static int GetNrGAngles(dl* p, int* pVal)
+    internal static int GetNrGAngles(EulumdatAdapter* p, int* pVal)
     {
         int result;
         if (pVal == null)
@@ -1694,7 +1690,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetDeltaG(dl* p, float* pVal)
+    internal static int GetDeltaG(EulumdatAdapter* p, float* pVal)
     {
         int result;
         if (pVal == null)
@@ -1709,44 +1705,44 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetDeltaG(dl* p, float newVal)
+    internal static int SetDeltaG(EulumdatAdapter* p, float newVal)
     {
         GetEulumdat(p).DeltaG = newVal;
         // The gamma step is stored as given, with no check against the angle list.
         return 0;
     }
 
-    internal static int SetMeasureProtocol(dl* p, std.cn* pVal)
+    internal static int SetMeasureProtocol(EulumdatAdapter* p, std.WideString* pVal)
     {
         GetEulumdat(p).MeasureProtocol = ToManagedString(pVal);
         return 0;
     }
 
-    internal static int SetLumName(dl* p, std.cn* pVal)
+    internal static int SetLumName(EulumdatAdapter* p, std.WideString* pVal)
     {
         GetEulumdat(p).LumName = ToManagedString(pVal);
         return 0;
     }
 
-    internal static int SetLumNr(dl* p, std.cn* pVal)
+    internal static int SetLumNr(EulumdatAdapter* p, std.WideString* pVal)
     {
         GetEulumdat(p).LumNr = ToManagedString(pVal);
         return 0;
     }
 
-    internal static int SetFilename(dl* p, std.cn* pVal)
+    internal static int SetFilename(EulumdatAdapter* p, std.WideString* pVal)
     {
         GetEulumdat(p).Filename = ToManagedString(pVal);
         return 0;
     }
 
-    internal static int SetDateOperator(dl* p, std.cn* pVal)
+    internal static int SetDateOperator(EulumdatAdapter* p, std.WideString* pVal)
     {
         GetEulumdat(p).DateOperator = ToManagedString(pVal);
         return 0;
     }
 
-    internal static int GetLength(dl* p, double* pVal)
+    internal static int GetLength(EulumdatAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1761,13 +1757,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetLength(dl* p, double newVal)
+    internal static int SetLength(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).Length = newVal;
         return 0;
     }
 
-    internal static int GetWidth(dl* p, double* pVal)
+    internal static int GetWidth(EulumdatAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1782,13 +1778,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetWidth(dl* p, double newVal)
+    internal static int SetWidth(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).Width = newVal;
         return 0;
     }
 
-    internal static int GetHeight(dl* p, double* pVal)
+    internal static int GetHeight(EulumdatAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1803,49 +1799,49 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetHeight(dl* p, double newVal)
+    internal static int SetHeight(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).Height = newVal;
         return 0;
     }
 
-    internal static int SetLumLength(dl* p, double newVal)
+    internal static int SetLumLength(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).LumLength = newVal;
         return 0;
     }
 
-    internal static int SetLumWidth(dl* p, double newVal)
+    internal static int SetLumWidth(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).LumWidth = newVal;
         return 0;
     }
 
-    internal static int SetLumHeightC0(dl* p, double newVal)
+    internal static int SetLumHeightC0(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).LumHeightC0 = newVal;
         return 0;
     }
 
-    internal static int SetLumHeightC90(dl* p, double newVal)
+    internal static int SetLumHeightC90(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).LumHeightC90 = newVal;
         return 0;
     }
 
-    internal static int SetLumHeightC180(dl* p, double newVal)
+    internal static int SetLumHeightC180(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).LumHeightC180 = newVal;
         return 0;
     }
 
-    internal static int SetLumHeightC270(dl* p, double newVal)
+    internal static int SetLumHeightC270(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).LumHeightC270 = newVal;
         return 0;
     }
 
-    internal static int GetEtaBelow(dl* p, double* pVal)
+    internal static int GetEtaBelow(EulumdatAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1860,13 +1856,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetEtaBelow(dl* p, double newVal)
+    internal static int SetEtaBelow(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).EtaBelow = newVal;
         return 0;
     }
 
-    internal static int GetEta(dl* p, double* pVal)
+    internal static int GetEta(EulumdatAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1881,13 +1877,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetEta(dl* p, double newVal)
+    internal static int SetEta(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).Eta = newVal;
         return 0;
     }
 
-    internal static int GetOBFactor(dl* p, double* pVal)
+    internal static int GetOBFactor(EulumdatAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1902,13 +1898,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetOBFactor(dl* p, double newVal)
+    internal static int SetOBFactor(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).OBFactor = newVal;
         return 0;
     }
 
-    internal static int GetMeasureTilt(dl* p, double* pVal)
+    internal static int GetMeasureTilt(EulumdatAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1923,13 +1919,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetMeasureTilt(dl* p, double newVal)
+    internal static int SetMeasureTilt(EulumdatAdapter* p, double newVal)
     {
         GetEulumdat(p).MeasureTilt = newVal;
         return 0;
     }
 
-    internal static int GetNrStdEquipments(dl* p, int* pVal)
+    internal static int GetNrStdEquipments(EulumdatAdapter* p, int* pVal)
     {
         int result;
         if (pVal == null)
@@ -1944,7 +1940,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetNrStdEquipments(dl* p, int newVal)
+    internal static int SetNrStdEquipments(EulumdatAdapter* p, int newVal)
     {
         GetEulumdat(p).NrStdEquipments = newVal;
         // The count is set directly. It is not checked against the entries that StdEquipments
@@ -1952,7 +1948,7 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int GetEquipmentNrLamps(dl* p, int Index, int* pVal)
+    internal static int GetEquipmentNrLamps(EulumdatAdapter* p, int Index, int* pVal)
     {
         // The equipment getters fetch the entry by walking the list on every call. If the index is
         // out of range, a null entry is dereferenced.
@@ -1969,7 +1965,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetEquipmentNrLamps(dl* p, int Index, int newVal)
+    internal static int SetEquipmentNrLamps(EulumdatAdapter* p, int Index, int newVal)
     {
         // The setters also look the entry up by position, so the index must be within
         // NrStdEquipments.
@@ -1977,13 +1973,13 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int SetEquipmentLampType(dl* p, int Index, std.cn* pVal)
+    internal static int SetEquipmentLampType(EulumdatAdapter* p, int Index, std.WideString* pVal)
     {
         GetEquipment(p, Index).LampType = ToManagedString(pVal);
         return 0;
     }
 
-    internal static int GetEquipmentTotalFlux(dl* p, int Index, double* pVal)
+    internal static int GetEquipmentTotalFlux(EulumdatAdapter* p, int Index, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -1998,19 +1994,19 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetEquipmentTotalFlux(dl* p, int Index, double newVal)
+    internal static int SetEquipmentTotalFlux(EulumdatAdapter* p, int Index, double newVal)
     {
         GetEquipment(p, Index).TotalFlux = newVal;
         return 0;
     }
 
-    internal static int SetEquipmentLampColor(dl* p, int Index, std.cn* pVal)
+    internal static int SetEquipmentLampColor(EulumdatAdapter* p, int Index, std.WideString* pVal)
     {
         GetEquipment(p, Index).LampColor = ToManagedString(pVal);
         return 0;
     }
 
-    internal static int GetEquipmentColorRenderingIndex(dl* p, int Index, int* pVal)
+    internal static int GetEquipmentColorRenderingIndex(EulumdatAdapter* p, int Index, int* pVal)
     {
         int result;
         if (pVal == null)
@@ -2025,13 +2021,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetEquipmentColorRenderingIndex(dl* p, int Index, int newVal)
+    internal static int SetEquipmentColorRenderingIndex(EulumdatAdapter* p, int Index, int newVal)
     {
         GetEquipment(p, Index).ColorRenderingIndex = newVal;
         return 0;
     }
 
-    internal static int GetEquipmentTotalPower(dl* p, int Index, double* pVal)
+    internal static int GetEquipmentTotalPower(EulumdatAdapter* p, int Index, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -2046,13 +2042,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetEquipmentTotalPower(dl* p, int Index, double newVal)
+    internal static int SetEquipmentTotalPower(EulumdatAdapter* p, int Index, double newVal)
     {
         GetEquipment(p, Index).TotalPower = newVal;
         return 0;
     }
 
-    internal static int GetDrr(dl* p, float* pVal)
+    internal static int GetDrr(EulumdatAdapter* p, float* pVal)
     {
         int result;
         if (pVal == null)
@@ -2069,43 +2065,35 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int SetDrr(dl* p, float* newVal)
+    internal static int SetDrr(EulumdatAdapter* p, float* newVal)
     {
-        float[] array = null;
         // Exactly 10 floats are read from newVal, so the caller must supply at least that many.
-        array = CopyFromNative(newVal, 10u);
-        GetEulumdat(p).Drr = array;
+        GetEulumdat(p).Drr = CopyFromNative(newVal, 10u);
         return 0;
     }
 
-    internal static int SetCPlanes(dl* p, int nPlanes, float* pPlanes)
+    internal static int SetCPlanes(EulumdatAdapter* p, int nPlanes, float* pPlanes)
     {
-        float[] array = null;
         // nPlanes is taken as a float count. A negative value cast to uint and then back to int
         // gives a negative array size, and the array allocation throws.
-        array = CopyFromNative(pPlanes, (uint)nPlanes);
-        GetEulumdat(p).CPlanes = array;
+        GetEulumdat(p).CPlanes = CopyFromNative(pPlanes, (uint)nPlanes);
         return 0;
     }
 
-    internal static int SetGAngles(dl* p, int nAngles, float* pAngles)
+    internal static int SetGAngles(EulumdatAdapter* p, int nAngles, float* pAngles)
     {
-        float[] array = null;
-        array = CopyFromNative(pAngles, (uint)nAngles);
-        GetEulumdat(p).GAngles = array;
+        GetEulumdat(p).GAngles = CopyFromNative(pAngles, (uint)nAngles);
         return 0;
     }
 
-    internal static int SetIntensities(dl* p, int nValues, float* pValues)
+    internal static int SetIntensities(EulumdatAdapter* p, int nValues, float* pValues)
     {
-        float[] array = null;
         // nValues is the total number of floats (planes × angles), not a per-plane count.
-        array = CopyFromNative(pValues, (uint)nValues);
-        GetEulumdat(p).IValues = array;
+        GetEulumdat(p).IValues = CopyFromNative(pValues, (uint)nValues);
         return 0;
     }
 
-    internal static IEulumdat GetEulumdat(dl* p)
+    internal static IEulumdat GetEulumdat(EulumdatAdapter* p)
     {
         // Like the other adapters, the IUnknown pointer of the managed Eulumdat object sits 4
         // bytes into the native object.
@@ -2116,22 +2104,18 @@ internal unsafe partial class Module1
     /// The equipment is found by walking the enumerator to a zero-based position. A negative index
     /// or one past the end gives null.
     /// </summary>
-    internal static IEulumdatEquipment GetEquipment(dl* p, int index)
+    internal static IEulumdatEquipment GetEquipment(EulumdatAdapter* p, int index)
     {
-        IEnumerator<IEulumdatEquipment> enumerator = null;
         int num = 0;
         IEulumdatEquipment result = null;
-        IEulumdatEquipment eulumdatEquipment = null;
-        num = 0;
-        enumerator = GetEulumdat(p).StdEquipments.GetEnumerator();
+        IEnumerator<IEulumdatEquipment> enumerator = GetEulumdat(p).StdEquipments.GetEnumerator();
         try
         {
             while (enumerator.MoveNext())
             {
-                eulumdatEquipment = enumerator.Current;
                 if (num == index)
                 {
-                    result = eulumdatEquipment;
+                    result = enumerator.Current;
                     break;
                 }
                 num++;
@@ -2149,7 +2133,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static IBasicPhotometricData GetPhotometricData(dk* p)
+    internal static IBasicPhotometricData GetPhotometricData(EulumdatPhotometricAdapter* p)
     {
         // The interface pointer is read from offset 4. Each call wraps it again through
         // GetObjectForIUnknown, so the getters below fetch the object separately on every call.
@@ -2168,15 +2152,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static float[] CopyFromNative(float* input, uint cb)
     {
-        float[] array = null;
-        float[] result;
-        array = new float[(int)cb];
+        float[] array = new float[(int)cb];
         Marshal.Copy(new IntPtr(input), array, 0, (int)cb);
-        result = array;
-        return result;
+        return array;
     }
 
-    internal static eh* AllocNativeCopy(eh* phO, UgrCalcData input)
+    internal static UgrCalcDataHandle* AllocNativeCopy(UgrCalcDataHandle* phO, UgrCalcData input)
     {
         // 52 bytes must equal the marshalled size of UgrCalcData. A smaller value would let
         // StructureToPtr write past the block.
@@ -2189,22 +2170,21 @@ internal unsafe partial class Module1
         return phO;
     }
 
-    internal static void FreeNativeCopy(eh* ph)
+    internal static void FreeNativeCopy(UgrCalcDataHandle* ph)
     {
         // Each AllocNativeCopy needs exactly one matching free, because the HGlobal block is owned
         // through the handle.
         Marshal.FreeHGlobal(*(IntPtr*)ph);
     }
 
-    internal static UgrCalcData ReadUgrCalcData(eh* ph)
+    internal static UgrCalcData ReadUgrCalcData(UgrCalcDataHandle* ph)
     {
         // This reads back a managed copy. Changes native code made to the block become visible
         // only through this call.
-        UgrCalcData result = (UgrCalcData)Marshal.PtrToStructure(*(IntPtr*)ph, typeof(UgrCalcData));
-        return result;
+        return (UgrCalcData)Marshal.PtrToStructure(*(IntPtr*)ph, typeof(UgrCalcData));
     }
 
-    internal static int GetSymmetry(ei* p, Graphs.LDTSymmetry* pVal)
+    internal static int GetSymmetry(PhotometricDataAdapter* p, Graphs.LDTSymmetry* pVal)
     {
         int result;
         if (pVal == null)
@@ -2220,7 +2200,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumLength(ei* p, double* pVal)
+    internal static int GetLumLength(PhotometricDataAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -2235,7 +2215,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumWidth(ei* p, double* pVal)
+    internal static int GetLumWidth(PhotometricDataAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -2250,7 +2230,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumHeightC0(ei* p, double* pVal)
+    internal static int GetLumHeightC0(PhotometricDataAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -2265,7 +2245,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumHeightC90(ei* p, double* pVal)
+    internal static int GetLumHeightC90(PhotometricDataAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -2280,7 +2260,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumHeightC180(ei* p, double* pVal)
+    internal static int GetLumHeightC180(PhotometricDataAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -2295,7 +2275,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetLumHeightC270(ei* p, double* pVal)
+    internal static int GetLumHeightC270(PhotometricDataAdapter* p, double* pVal)
     {
         int result;
         if (pVal == null)
@@ -2310,16 +2290,15 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetTotalFlux(ei* p, double* pVal)
+    internal static int GetTotalFlux(PhotometricDataAdapter* p, double* pVal)
     {
         *pVal = GetPhotometricData(p).TotalFlux;
         // Like the other TotalFlux getter, this writes without checking pVal for null.
         return 0;
     }
 
-    internal static int GetCPlanes(ei* p, int* pnPlanes, float** ppPlanes)
+    internal static int GetCPlanes(PhotometricDataAdapter* p, int* pnPlanes, float** ppPlanes)
     {
-        float[] array = null;
         int result;
         if (pnPlanes == null)
         {
@@ -2331,7 +2310,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            array = GetPhotometricData(p).CPlanes;
+            float[] array = GetPhotometricData(p).CPlanes;
             // The plane count is cast to uint before the overflow clamp below.
             uint num = (uint)array.Length;
             uint cb;
@@ -2354,9 +2333,8 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetGAngles(ei* p, int* pnAngles, float** ppAngles)
+    internal static int GetGAngles(PhotometricDataAdapter* p, int* pnAngles, float** ppAngles)
     {
-        float[] array = null;
         int result;
         if (pnAngles == null)
         {
@@ -2368,7 +2346,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            array = GetPhotometricData(p).GAngles;
+            float[] array = GetPhotometricData(p).GAngles;
             // The angle count takes the same clamped size calculation as the plane count.
             uint num = (uint)array.Length;
             uint cb;
@@ -2389,7 +2367,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static int GetIntensities(ei* p, int* pnCPlanes, int* pnGAngles, float** ppValues)
+    internal static int GetIntensities(PhotometricDataAdapter* p, int* pnCPlanes, int* pnGAngles, float** ppValues)
     {
         int result;
         if (pnCPlanes == null)
@@ -2430,7 +2408,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static IBasicPhotometricData GetPhotometricData(ei* p)
+    internal static IBasicPhotometricData GetPhotometricData(PhotometricDataAdapter* p)
     {
         return (IBasicPhotometricData)Marshal.GetObjectForIUnknown(*(IntPtr*)((byte*)p + 4));
     }
@@ -2441,7 +2419,7 @@ internal unsafe partial class Module1
         Marshal.Copy(input, 0, new IntPtr(output), input.Length);
     }
 
-    internal static ek* AllocNativeCopy(ek* phO, PolarLdcSettings input)
+    internal static PolarLdcSettingsHandle* AllocNativeCopy(PolarLdcSettingsHandle* phO, PolarLdcSettings input)
     {
         // 180 bytes must match the marshalled size of PolarLdcSettings.
         int capacity = 180;
@@ -2451,12 +2429,12 @@ internal unsafe partial class Module1
         return phO;
     }
 
-    internal static void FreeNativeCopy(ek* ph)
+    internal static void FreeNativeCopy(PolarLdcSettingsHandle* ph)
     {
         Marshal.FreeHGlobal(*(IntPtr*)ph);
     }
 
-    internal static el* AllocNativeCopy(el* phO, CartLdcSettings input)
+    internal static CartLdcSettingsHandle* AllocNativeCopy(CartLdcSettingsHandle* phO, CartLdcSettings input)
     {
         // 184 bytes must match the marshalled size of CartLdcSettings.
         int capacity = 184;
@@ -2466,12 +2444,12 @@ internal unsafe partial class Module1
         return phO;
     }
 
-    internal static void FreeNativeCopy(el* ph)
+    internal static void FreeNativeCopy(CartLdcSettingsHandle* ph)
     {
         Marshal.FreeHGlobal(*(IntPtr*)ph);
     }
 
-    internal static em* AllocNativeCopy(em* phO, ConeDiagSettings input)
+    internal static ConeDiagSettingsHandle* AllocNativeCopy(ConeDiagSettingsHandle* phO, ConeDiagSettings input)
     {
         // 96 bytes must match the marshalled size of ConeDiagSettings.
         int capacity = 96;
@@ -2481,12 +2459,12 @@ internal unsafe partial class Module1
         return phO;
     }
 
-    internal static void FreeNativeCopy(em* ph)
+    internal static void FreeNativeCopy(ConeDiagSettingsHandle* ph)
     {
         Marshal.FreeHGlobal(*(IntPtr*)ph);
     }
 
-    internal static en* AllocNativeCopy(en* phO, LuminanceDiagSettings input)
+    internal static LuminanceDiagSettingsHandle* AllocNativeCopy(LuminanceDiagSettingsHandle* phO, LuminanceDiagSettings input)
     {
         // 164 bytes must match the marshalled size of LuminanceDiagSettings.
         int capacity = 164;
@@ -2496,12 +2474,12 @@ internal unsafe partial class Module1
         return phO;
     }
 
-    internal static void FreeNativeCopy(en* ph)
+    internal static void FreeNativeCopy(LuminanceDiagSettingsHandle* ph)
     {
         Marshal.FreeHGlobal(*(IntPtr*)ph);
     }
 
-    internal static eo* AllocNativeCopy(eo* phO, UgrDiagSettings input)
+    internal static UgrDiagSettingsHandle* AllocNativeCopy(UgrDiagSettingsHandle* phO, UgrDiagSettings input)
     {
         // 100 bytes must match the marshalled size of UgrDiagSettings.
         int capacity = 100;
@@ -2511,19 +2489,16 @@ internal unsafe partial class Module1
         return phO;
     }
 
-    internal static void FreeNativeCopy(eo* ph)
+    internal static void FreeNativeCopy(UgrDiagSettingsHandle* ph)
     {
         Marshal.FreeHGlobal(*(IntPtr*)ph);
     }
 
     internal static byte[] CopyFromNative(byte* input, uint cb)
     {
-        byte[] array = null;
-        byte[] result;
         // cb is a byte count here, and both the array size and the copy length use it.
-        array = new byte[(int)cb];
+        byte[] array = new byte[(int)cb];
         Marshal.Copy(new IntPtr(input), array, 0, (int)cb);
-        result = array;
-        return result;
+        return array;
     }
 }

@@ -1,18 +1,18 @@
-// The native classes of this part that Module1 takes pointers to (the decompiler's short names).
+// The native classes of this part that Module1 takes pointers to.
 // Module1 only reads them at fixed offsets inside the native renderer, so they are opaque here.
-internal struct dk { }
-internal struct dl { }
-internal struct e { }
-internal struct eh { }
-internal struct ei { }
-internal struct ek { }
-internal struct el { }
-internal struct em { }
-internal struct en { }
-internal struct eo { }
+internal struct EulumdatPhotometricAdapter { }
+internal struct EulumdatAdapter { }
+internal struct MessageHandle { }
+internal struct UgrCalcDataHandle { }
+internal struct PhotometricDataAdapter { }
+internal struct PolarLdcSettingsHandle { }
+internal struct CartLdcSettingsHandle { }
+internal struct ConeDiagSettingsHandle { }
+internal struct LuminanceDiagSettingsHandle { }
+internal struct UgrDiagSettingsHandle { }
 internal struct Eulumdat2Adapter { }
 
-namespace b
+namespace CrtImplementationDetails
 {
     internal class ThisModule { }
 }

@@ -1,15 +1,13 @@
 // Stand-in for the MSVC C++ runtime types that the interop layer (Module1 in 001_part and
 // 004_LuminaireDataTools) names. Module1 only ever handles them through pointers, so they are
-// opaque structs; the decompiler's short names (std.av, std.cn, ...) are kept as they are.
+// opaque structs; the short names that are still unknown (std.ag, std.df, ...) are kept as they are.
 using System;
 
 namespace std
 {
-    public struct ad { }
     public struct ag { }
     public struct ah { }
     public struct av { }
-    public struct ay { }
     public struct bq { }
     public struct bs { }
     public struct bw { }
@@ -20,7 +18,6 @@ namespace std
     public struct ck { }
     public struct cl { }
     public struct cm { }
-    public struct cn { }
     public struct df { }
     public struct ga { }
     public struct gn { }
@@ -28,6 +25,10 @@ namespace std
     public struct gp { }
     public struct gq { }
     public struct gs { }
+    public struct FloatVal { }
+    public struct ListNode { }
+    public struct NarrowString { }
+    public struct WideString { }
     public struct exception { }
     public struct logic_error { }
     public struct runtime_error { }
@@ -53,7 +54,7 @@ namespace std
     }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     public struct LanguageSupport { }
 

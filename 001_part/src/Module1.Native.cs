@@ -18,83 +18,83 @@ internal partial class Module1
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
-    internal static bool op;
-    internal static bool oq;
-    internal static bool os;
-    internal static bool pb;
-    internal static int ot;
-    internal static uint pf;
-    internal unsafe static delegate*<void>* pg;
-    internal unsafe static delegate*<void>* ph;
+    internal static bool InitializedPerProcess;
+    internal static bool Entered;
+    internal static bool InitializedNative;
+    internal static bool InitializedNativeFromCCTOR;
+    internal static int DomainCount;
+    internal static uint __exit_list_size;
+    internal unsafe static delegate*<void>* __onexitbegin_m;
+    internal unsafe static delegate*<void>* __onexitend_m;
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern std.av* sh(std.av* p0, std.av* p1, uint p2, uint p3);
+    internal unsafe static extern std.WideString* StringAssign(std.WideString* p0, std.WideString* p1, uint p2, uint p3);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern std.av* sh(std.av* p0, char* p1, uint p2);
+    internal unsafe static extern std.WideString* StringAssign(std.WideString* p0, char* p1, uint p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern char* wh(uint p0, int p1);
+    internal unsafe static extern char* AllocateWideChars(uint p0, int p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void wp(std.ce* p0, uint p1);
+    internal unsafe static extern void EquipmentVectorResize(std.EquipmentVector* p0, uint p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void xe(std.ce* p0, uint p1);
+    internal unsafe static extern void EquipmentVectorReserve(std.EquipmentVector* p0, uint p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void pt(StdEquipment* p0, StdEquipment* p1);
+    internal unsafe static extern void StdEquipmentCopyConstruct(StdEquipment* p0, StdEquipment* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void wl(StdEquipment* p0);
+    internal unsafe static extern void StdEquipmentDestruct(StdEquipment* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern StdEquipment* zq(uint p0, int p1);
+    internal unsafe static extern StdEquipment* AllocateEquipments(uint p0, int p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern float* zr(uint p0, int p1);
+    internal unsafe static extern float* AllocateFloats(uint p0, int p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void zw(StdEquipment* p0, uint p1, StdEquipment* p2, std.cg* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
+    internal unsafe static extern void EquipmentUninitializedFill(StdEquipment* p0, uint p1, StdEquipment* p2, std.EquipmentAllocator* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern StdEquipment* aap(StdEquipment* p0, StdEquipment* p1, StdEquipment* p2, std.cg* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
+    internal unsafe static extern StdEquipment* EquipmentUninitializedCopy(StdEquipment* p0, StdEquipment* p1, StdEquipment* p2, std.EquipmentAllocator* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void adq(std.go* p0, uint p1);
+    internal unsafe static extern void PhotometryVectorResize(std.PhotometryVector* p0, uint p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Calc.PhotometryData* aey(uint p0, int p1);
+    internal unsafe static extern Calc.PhotometryData* AllocatePhotometryData(uint p0, int p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void aff(Calc.PhotometryData* p0, uint p1, Calc.PhotometryData* p2, std.gq* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
+    internal unsafe static extern void PhotometryUninitializedFill(Calc.PhotometryData* p0, uint p1, Calc.PhotometryData* p2, std.PhotometryAllocator* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Calc.PhotometryData* afk(Calc.PhotometryData* p0, Calc.PhotometryData* p1, Calc.PhotometryData* p2, std.gq* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
+    internal unsafe static extern Calc.PhotometryData* PhotometryUninitializedCopy(Calc.PhotometryData* p0, Calc.PhotometryData* p1, Calc.PhotometryData* p2, std.PhotometryAllocator* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal static extern bool agb();
+    internal static extern bool HasPerProcess();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal static extern bool agc();
+    internal static extern bool HasNative();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal static extern void agf();
+    internal static extern void _InitializeDefaultAppDomain();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void agt(CrtImplementationDetails.LanguageSupport* p0);
+    internal unsafe static extern void _Initialize(CrtImplementationDetails.LanguageSupport* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal static extern void agw();
+    internal static extern void UninitializeProcess();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal static extern void ahj(object p0);
+    internal static extern void StoreLockObject(object p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal static extern object ahk();
+    internal static extern object LoadLockObject();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    internal static extern void ahl();
+    internal static extern void DestroyLockObject();
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     internal static extern void _app_exit_callback();

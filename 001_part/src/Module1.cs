@@ -169,7 +169,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetDistributionTexts(Graphs.IBasicLightDistribution* p0, std.av* p1, std.av* p2, std.av* p3, std.av* p4);
+	internal unsafe static extern int GetDistributionTexts(Graphs.IBasicLightDistribution* p0, std.WideString* p1, std.WideString* p2, std.WideString* p3, std.WideString* p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -197,16 +197,16 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int ReadEulumdatFile(std.av* p0, Graphs.IEulumdat* p1);
+	internal unsafe static extern int ReadEulumdatFile(std.WideString* p0, Graphs.IEulumdat* p1);
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern bool IsEulumdatFile(std.av* p0);
+	internal unsafe static extern bool IsEulumdatFile(std.WideString* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int DrawUgrDiagramToFile(Graphs.IBasicPhotometricData* p0, Graphs.UGRDiagSettings* p1, std.av* p2);
+	internal unsafe static extern int DrawUgrDiagramToFile(Graphs.IBasicPhotometricData* p0, Graphs.UGRDiagSettings* p1, std.WideString* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -214,7 +214,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int DrawLuminanceDiagramToFile(Graphs.IBasicPhotometricData* p0, Graphs.LuminanceDiagSettings* p1, std.av* p2);
+	internal unsafe static extern int DrawLuminanceDiagramToFile(Graphs.IBasicPhotometricData* p0, Graphs.LuminanceDiagSettings* p1, std.WideString* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -222,7 +222,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int DrawConeDiagramToFile(Graphs.IBasicLightDistribution* p0, Graphs.ConeDiagSettings* p1, std.av* p2);
+	internal unsafe static extern int DrawConeDiagramToFile(Graphs.IBasicLightDistribution* p0, Graphs.ConeDiagSettings* p1, std.WideString* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -230,7 +230,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int DrawCartesianLdcToFile(Graphs.IBasicLightDistribution* p0, Graphs.CartLVKSettings* p1, std.av* p2);
+	internal unsafe static extern int DrawCartesianLdcToFile(Graphs.IBasicLightDistribution* p0, Graphs.CartLVKSettings* p1, std.WideString* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -238,7 +238,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int DrawPolarLdcToFile(Graphs.IBasicLightDistribution* p0, Graphs.PolarLVKSettings* p1, std.av* p2);
+	internal unsafe static extern int DrawPolarLdcToFile(Graphs.IBasicLightDistribution* p0, Graphs.PolarLVKSettings* p1, std.WideString* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -334,7 +334,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern bool UtilizationGetPhotometryData(Calc.UtilizationCalc* p0, std.go* p1);
+	internal unsafe static extern bool UtilizationGetPhotometryData(Calc.UtilizationCalc* p0, std.PhotometryVector* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -387,27 +387,27 @@ internal partial class Module1
 	internal static extern void terminate();
 
 	[SpecialName]
-	internal unsafe static std.locale* LocaleAssign(std.locale* f, std.locale* _Right)
+	internal unsafe static std.locale* LocaleAssign(std.locale* p, std.locale* _Right)
 	{
 		// The facet pointer is copied and then its reference count is raised, so both locales hold
 		// a counted reference.
 		std.locale.facet* facet = *(std.locale.facet**)_Right;
-		*(std.locale.facet**)f = facet;
+		*(std.locale.facet**)p = facet;
 		FacetIncref(facet);
-		return f;
+		return p;
 	}
 
-	internal unsafe static void SystemErrorDestruct(std.system_error* f)
+	internal unsafe static void SystemErrorDestruct(std.system_error* p)
 	{
-		ExceptionDestruct((std.exception*)f);
+		ExceptionDestruct((std.exception*)p);
 	}
 
-	internal unsafe static void IosFailureDestruct(std.ios_base.failure* f)
+	internal unsafe static void IosFailureDestruct(std.ios_base.failure* p)
 	{
-		ExceptionDestruct((std.exception*)f);
+		ExceptionDestruct((std.exception*)p);
 	}
 
-	internal unsafe static string ToManagedString(std.av* s)
+	internal unsafe static string ToManagedString(std.WideString* s)
 	{
 		// A length of zero returns the shared empty string without touching the buffer, so an
 		// empty native string never becomes null on the managed side.
@@ -434,638 +434,638 @@ internal partial class Module1
 		return Marshal.PtrToStringUni(ptr2);
 	}
 
-	internal unsafe static IEulumdat2 GetEulumdat2(Eulumdat2Adapter* f)
+	internal unsafe static IEulumdat2 GetEulumdat2(Eulumdat2Adapter* p)
 	{
 		// Byte 4 of the adapter holds the IUnknown pointer of the managed extended-data object.
 		// Every getter and setter below goes through it.
-		IntPtr ptr = new IntPtr(*(int*)((IntPtr)f + 4));
+		IntPtr ptr = new IntPtr(*(int*)((IntPtr)p + 4));
 		return (IEulumdat2)Marshal.GetObjectForIUnknown(ptr);
 	}
 
-	internal unsafe static int GetHasEulumdat2Data(Eulumdat2Adapter* f, bool* pVal)
+	internal unsafe static int GetHasEulumdat2Data(Eulumdat2Adapter* p, bool* pVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = eulumdat.HasEulumdat2Data;
 		return 0;
 	}
 
-	internal unsafe static int SetHasEulumdat2Data(Eulumdat2Adapter* f, [MarshalAs(UnmanagedType.U1)] bool newVal)
+	internal unsafe static int SetHasEulumdat2Data(Eulumdat2Adapter* p, [MarshalAs(UnmanagedType.U1)] bool newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.HasEulumdat2Data = newVal;
 		return 0;
 	}
 
-	internal unsafe static int SetFamily(Eulumdat2Adapter* f, std.av* newVal)
+	internal unsafe static int SetFamily(Eulumdat2Adapter* p, std.WideString* newVal)
 	{
 		string value = ToManagedString(newVal);
-		IntPtr ptr3 = new IntPtr(*(int*)((IntPtr)f + 4));
+		IntPtr ptr3 = new IntPtr(*(int*)((IntPtr)p + 4));
 		((IEulumdat2)Marshal.GetObjectForIUnknown(ptr3)).Family = value;
 		return 0;
 	}
 
-	internal unsafe static int SetDescriptionText(Eulumdat2Adapter* f, ushort langid, std.av* newVal)
+	internal unsafe static int SetDescriptionText(Eulumdat2Adapter* p, ushort langid, std.WideString* newVal)
 	{
 		string text = ToManagedString(newVal);
-		IntPtr ptr = new IntPtr(*(int*)((IntPtr)f + 4));
+		IntPtr ptr = new IntPtr(*(int*)((IntPtr)p + 4));
 		IEulumdat2 eulumdat = (IEulumdat2)Marshal.GetObjectForIUnknown(ptr);
 		eulumdat.set_DescriptionText(langid, text);
 		return 0;
 	}
 
-	internal unsafe static int SetLocalizedText(Eulumdat2Adapter* f, ushort langid, std.av* newVal)
+	internal unsafe static int SetLocalizedText(Eulumdat2Adapter* p, ushort langid, std.WideString* newVal)
 	{
 		string text = ToManagedString(newVal);
-		IntPtr ptr = new IntPtr(*(int*)((IntPtr)f + 4));
+		IntPtr ptr = new IntPtr(*(int*)((IntPtr)p + 4));
 		IEulumdat2 eulumdat = (IEulumdat2)Marshal.GetObjectForIUnknown(ptr);
 		eulumdat[langid] = text;
 		return 0;
 	}
 
-	internal unsafe static int SetDrawingFilename(Eulumdat2Adapter* f, std.av* newVal)
+	internal unsafe static int SetDrawingFilename(Eulumdat2Adapter* p, std.WideString* newVal)
 	{
 		string value = ToManagedString(newVal);
-		IntPtr ptr3 = new IntPtr(*(int*)((IntPtr)f + 4));
+		IntPtr ptr3 = new IntPtr(*(int*)((IntPtr)p + 4));
 		((IEulumdat2)Marshal.GetObjectForIUnknown(ptr3)).DrawingFilename = value;
 		return 0;
 	}
 
-	internal unsafe static int SetImageFilename(Eulumdat2Adapter* f, std.av* newVal)
+	internal unsafe static int SetImageFilename(Eulumdat2Adapter* p, std.WideString* newVal)
 	{
 		string value = ToManagedString(newVal);
-		IntPtr ptr3 = new IntPtr(*(int*)((IntPtr)f + 4));
+		IntPtr ptr3 = new IntPtr(*(int*)((IntPtr)p + 4));
 		((IEulumdat2)Marshal.GetObjectForIUnknown(ptr3)).ImageFilename = value;
 		return 0;
 	}
 
-	internal unsafe static int GetLampType(Eulumdat2Adapter* f, Graphs.ElxLampType* pVal)
+	internal unsafe static int GetLampType(Eulumdat2Adapter* p, Graphs.ElxLampType* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.LampType);
 		return 0;
 	}
 
-	internal unsafe static int SetLampType(Eulumdat2Adapter* f, Graphs.ElxLampType newVal)
+	internal unsafe static int SetLampType(Eulumdat2Adapter* p, Graphs.ElxLampType newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		// A direct cast between the two enum types, so their numeric values have to match member
 		// for member.
 		eulumdat.LampType = (ElxLampType)newVal;
 		return 0;
 	}
 
-	internal unsafe static int SetLampTypeIlcos(Eulumdat2Adapter* f, std.av* newVal)
+	internal unsafe static int SetLampTypeIlcos(Eulumdat2Adapter* p, std.WideString* newVal)
 	{
 		string value = ToManagedString(newVal);
-		IntPtr ptr3 = new IntPtr(*(int*)((IntPtr)f + 4));
+		IntPtr ptr3 = new IntPtr(*(int*)((IntPtr)p + 4));
 		((IEulumdat2)Marshal.GetObjectForIUnknown(ptr3)).LampTypeIlcos = value;
 		return 0;
 	}
 
-	internal unsafe static int GetControlGear(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetControlGear(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = eulumdat.ControlGear;
 		return 0;
 	}
 
-	internal unsafe static int SetControlGear(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetControlGear(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.ControlGear = newVal;
 		return 0;
 	}
 
-	internal unsafe static int GetNrLamps(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetNrLamps(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = eulumdat.ElxNrLamps;
 		return 0;
 	}
 
-	internal unsafe static int SetNrLamps(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetNrLamps(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.ElxNrLamps = newVal;
 		return 0;
 	}
 
-	internal unsafe static int GetMountingPosition(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetMountingPosition(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = Convert.ToInt32(eulumdat.MountingPosition);
 		return 0;
 	}
 
-	internal unsafe static int SetMountingPosition(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetMountingPosition(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		// Enum.ToObject accepts any integer, including values that no named member has, so the
 		// number from native code is stored exactly as given.
 		eulumdat.MountingPosition = (ElxMountingPositions)Enum.ToObject(typeof(ElxMountingPositions), newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetMountingMode(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetMountingMode(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = Convert.ToInt32(eulumdat.MountingMode);
 		return 0;
 	}
 
-	internal unsafe static int SetMountingMode(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetMountingMode(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.MountingMode = (ElxMountingModes)Enum.ToObject(typeof(ElxMountingModes), newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetReflectorType(Eulumdat2Adapter* f, Graphs.ElxReflectorType* pVal)
+	internal unsafe static int GetReflectorType(Eulumdat2Adapter* p, Graphs.ElxReflectorType* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.ReflectorType);
 		return 0;
 	}
 
-	internal unsafe static int SetReflectorType(Eulumdat2Adapter* f, Graphs.ElxReflectorType newVal)
+	internal unsafe static int SetReflectorType(Eulumdat2Adapter* p, Graphs.ElxReflectorType newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.ReflectorType = (ElxReflectorType)Enum.ToObject(typeof(ElxReflectorType), (int)newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetLouvreType(Eulumdat2Adapter* f, Graphs.ElxLouvreType* pVal)
+	internal unsafe static int GetLouvreType(Eulumdat2Adapter* p, Graphs.ElxLouvreType* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.LouvreType);
 		return 0;
 	}
 
-	internal unsafe static int SetLouvreType(Eulumdat2Adapter* f, Graphs.ElxLouvreType newVal)
+	internal unsafe static int SetLouvreType(Eulumdat2Adapter* p, Graphs.ElxLouvreType newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.LouvreType = (ElxLouvreType)Enum.ToObject(typeof(ElxLouvreType), (int)newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetDiffuserType(Eulumdat2Adapter* f, Graphs.ElxDiffuserType* pVal)
+	internal unsafe static int GetDiffuserType(Eulumdat2Adapter* p, Graphs.ElxDiffuserType* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.DiffuserType);
 		return 0;
 	}
 
-	internal unsafe static int SetDiffuserType(Eulumdat2Adapter* f, Graphs.ElxDiffuserType newVal)
+	internal unsafe static int SetDiffuserType(Eulumdat2Adapter* p, Graphs.ElxDiffuserType newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.DiffuserType = (ElxDiffuserType)Enum.ToObject(typeof(ElxDiffuserType), (int)newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetMaintenanceFactorCategory(Eulumdat2Adapter* f, Graphs.ElxMaintenanceFactorCategory* pVal)
+	internal unsafe static int GetMaintenanceFactorCategory(Eulumdat2Adapter* p, Graphs.ElxMaintenanceFactorCategory* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.MaintenanceFactorCategory);
 		return 0;
 	}
 
-	internal unsafe static int SetMaintenanceFactorCategory(Eulumdat2Adapter* f, Graphs.ElxMaintenanceFactorCategory newVal)
+	internal unsafe static int SetMaintenanceFactorCategory(Eulumdat2Adapter* p, Graphs.ElxMaintenanceFactorCategory newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.MaintenanceFactorCategory = (ElxMaintenanceFactorCategory)Enum.ToObject(typeof(ElxMaintenanceFactorCategory), (int)newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetElectricShockProtection(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetElectricShockProtection(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = eulumdat.ElectricShockProtection;
 		return 0;
 	}
 
-	internal unsafe static int SetElectricShockProtection(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetElectricShockProtection(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.ElectricShockProtection = newVal;
 		return 0;
 	}
 
-	internal unsafe static int GetIngressProtection(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetIngressProtection(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = eulumdat.IngressProtection;
 		return 0;
 	}
 
-	internal unsafe static int SetIngressProtection(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetIngressProtection(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.IngressProtection = newVal;
 		return 0;
 	}
 
-	internal unsafe static int GetTechnicalSafety(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetTechnicalSafety(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = Convert.ToInt32(eulumdat.TechnicalSafety);
 		return 0;
 	}
 
-	internal unsafe static int SetTechnicalSafety(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetTechnicalSafety(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.TechnicalSafety = (ElxTechnicalSafetyDefinitions)Enum.ToObject(typeof(ElxTechnicalSafetyDefinitions), newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetShockProtectionEnergy(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetShockProtectionEnergy(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = eulumdat.ShockProtectionEnergy;
 		return 0;
 	}
 
-	internal unsafe static int SetShockProtectionEnergy(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetShockProtectionEnergy(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.ShockProtectionEnergy = newVal;
 		return 0;
 	}
 
-	internal unsafe static int GetGlowWireTestTemperature(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetGlowWireTestTemperature(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = eulumdat.GlowWireTestTemperature;
 		return 0;
 	}
 
-	internal unsafe static int SetGlowWireTestTemperature(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetGlowWireTestTemperature(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.GlowWireTestTemperature = newVal;
 		return 0;
 	}
 
-	internal unsafe static int GetElxSymmetry(Eulumdat2Adapter* f, Graphs.ElxSymmetry* pVal)
+	internal unsafe static int GetElxSymmetry(Eulumdat2Adapter* p, Graphs.ElxSymmetry* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.ELXSymmetry);
 		return 0;
 	}
 
-	internal unsafe static int SetElxSymmetry(Eulumdat2Adapter* f, Graphs.ElxSymmetry newVal)
+	internal unsafe static int SetElxSymmetry(Eulumdat2Adapter* p, Graphs.ElxSymmetry newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.ELXSymmetry = (ElxSymmetry)Enum.ToObject(typeof(ElxSymmetry), (int)newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetFluxDistribution(Eulumdat2Adapter* f, Graphs.ElxFluxDistribution* pVal)
+	internal unsafe static int GetFluxDistribution(Eulumdat2Adapter* p, Graphs.ElxFluxDistribution* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.FluxDistribution);
 		return 0;
 	}
 
-	internal unsafe static int SetFluxDistribution(Eulumdat2Adapter* f, Graphs.ElxFluxDistribution newVal)
+	internal unsafe static int SetFluxDistribution(Eulumdat2Adapter* p, Graphs.ElxFluxDistribution newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.FluxDistribution = (ElxFluxDistribution)Enum.ToObject(typeof(ElxFluxDistribution), (int)newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetLuminanceDistribution(Eulumdat2Adapter* f, Graphs.ElxLuminanceDistribution* pVal)
+	internal unsafe static int GetLuminanceDistribution(Eulumdat2Adapter* p, Graphs.ElxLuminanceDistribution* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.LuminanceDistribution);
 		return 0;
 	}
 
-	internal unsafe static int SetLuminanceDistribution(Eulumdat2Adapter* f, Graphs.ElxLuminanceDistribution newVal)
+	internal unsafe static int SetLuminanceDistribution(Eulumdat2Adapter* p, Graphs.ElxLuminanceDistribution newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.LuminanceDistribution = (ElxLuminanceDistribution)Enum.ToObject(typeof(ElxLuminanceDistribution), (int)newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetShape(Eulumdat2Adapter* f, Graphs.ElxShape* pVal)
+	internal unsafe static int GetShape(Eulumdat2Adapter* p, Graphs.ElxShape* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.Shape);
 		return 0;
 	}
 
-	internal unsafe static int SetShape(Eulumdat2Adapter* f, Graphs.ElxShape newVal)
+	internal unsafe static int SetShape(Eulumdat2Adapter* p, Graphs.ElxShape newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.Shape = (ElxShape)Enum.ToObject(typeof(ElxShape), (int)newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetDimensionalSuitability(Eulumdat2Adapter* f, Graphs.ElxDimensionalSuitability* pVal)
+	internal unsafe static int GetDimensionalSuitability(Eulumdat2Adapter* p, Graphs.ElxDimensionalSuitability* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*(int*)pVal = Convert.ToInt32(eulumdat.DimensionalSuitability);
 		return 0;
 	}
 
-	internal unsafe static int SetDimensionalSuitability(Eulumdat2Adapter* f, Graphs.ElxDimensionalSuitability newVal)
+	internal unsafe static int SetDimensionalSuitability(Eulumdat2Adapter* p, Graphs.ElxDimensionalSuitability newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.DimensionalSuitability = (ElxDimensionalSuitability)Enum.ToObject(typeof(ElxDimensionalSuitability), (int)newVal);
 		return 0;
 	}
 
-	internal unsafe static int GetSpecificSuitability(Eulumdat2Adapter* f, int* pVal)
+	internal unsafe static int GetSpecificSuitability(Eulumdat2Adapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		*pVal = Convert.ToInt32(eulumdat.SpecificSuitability);
 		return 0;
 	}
 
-	internal unsafe static int SetSpecificSuitability(Eulumdat2Adapter* f, int newVal)
+	internal unsafe static int SetSpecificSuitability(Eulumdat2Adapter* p, int newVal)
 	{
-		IEulumdat2 eulumdat = GetEulumdat2(f);
+		IEulumdat2 eulumdat = GetEulumdat2(p);
 		eulumdat.SpecificSuitability = (ElxSpecificSuitabilities)Enum.ToObject(typeof(ElxSpecificSuitabilities), newVal);
 		return 0;
 	}
 
 	[SpecialName]
-	internal unsafe static std.av* StringConstruct(std.av* f, std.av* _Right)
+	internal unsafe static std.WideString* StringConstruct(std.WideString* p, std.WideString* _Right)
 	{
-		*(int*)((IntPtr)f + 20) = 7;
-		*(int*)((IntPtr)f + 16) = 0;
-		*(ushort*)f = 0;
-		sh(f, _Right, 0u, uint.MaxValue);
-		return f;
+		*(int*)((IntPtr)p + 20) = 7;
+		*(int*)((IntPtr)p + 16) = 0;
+		*(ushort*)p = 0;
+		StringAssign(p, _Right, 0u, uint.MaxValue);
+		return p;
 	}
 
-	internal unsafe static std.av* StringConstruct(std.av* f)
+	internal unsafe static std.WideString* StringConstruct(std.WideString* p)
 	{
-		*(int*)((IntPtr)f + 20) = 7;
-		*(int*)((IntPtr)f + 16) = 0;
-		*(ushort*)f = 0;
-		return f;
+		*(int*)((IntPtr)p + 20) = 7;
+		*(int*)((IntPtr)p + 16) = 0;
+		*(ushort*)p = 0;
+		return p;
 	}
 
-	internal unsafe static std.av* StringConstruct(std.av* f, char* _Ptr)
+	internal unsafe static std.WideString* StringConstruct(std.WideString* p, char* _Ptr)
 	{
-		*(int*)((IntPtr)f + 20) = 7;
-		*(int*)((IntPtr)f + 16) = 0;
-		*(ushort*)f = 0;
+		*(int*)((IntPtr)p + 20) = 7;
+		*(int*)((IntPtr)p + 16) = 0;
+		*(ushort*)p = 0;
 		uint num = CharLength(_Ptr);
-		sh(f, _Ptr, num);
-		return f;
+		StringAssign(p, _Ptr, num);
+		return p;
 	}
 
-	internal unsafe static std.av* StringMoveConstruct(std.av* f, std.av* _Right)
+	internal unsafe static std.WideString* StringMoveConstruct(std.WideString* p, std.WideString* _Right)
 	{
-		*(int*)((IntPtr)f + 20) = 7;
-		*(int*)((IntPtr)f + 16) = 0;
-		*(ushort*)f = 0;
-		StringAssignMove(f, _Right);
-		return f;
+		*(int*)((IntPtr)p + 20) = 7;
+		*(int*)((IntPtr)p + 16) = 0;
+		*(ushort*)p = 0;
+		StringAssignMove(p, _Right);
+		return p;
 	}
 
-	internal unsafe static std.av* StringMoveAssign(std.av* f, std.av* _Right)
+	internal unsafe static std.WideString* StringMoveAssign(std.WideString* p, std.WideString* _Right)
 	{
-		return StringAssignMove(f, _Right);
+		return StringAssignMove(p, _Right);
 	}
 
-	internal unsafe static void StringTidy(std.av* f)
+	internal unsafe static void StringTidy(std.WideString* p)
 	{
 		// Only a capacity of 8 or more owns heap memory. Calling delete on an inline string would
 		// free part of the object itself.
-		if ((uint)(*(int*)((IntPtr)f + 20)) >= 8u)
+		if ((uint)(*(int*)((IntPtr)p + 20)) >= 8u)
 		{
-			delete(*(void**)f);
+			delete(*(void**)p);
 		}
-		*(int*)((IntPtr)f + 20) = 7;
-		*(int*)((IntPtr)f + 16) = 0;
-		*(ushort*)f = 0;
+		*(int*)((IntPtr)p + 20) = 7;
+		*(int*)((IntPtr)p + 16) = 0;
+		*(ushort*)p = 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StringIsEmpty(std.av* f)
+	internal unsafe static bool StringIsEmpty(std.WideString* p)
 	{
-		return *(int*)((IntPtr)f + 16) == 0;
+		return *(int*)((IntPtr)p + 16) == 0;
 	}
 
 	[SpecialName]
-	internal unsafe static std.bq* StringValAssign(std.bq* f, std.bq* h)
+	internal unsafe static std.bq* StringValAssign(std.bq* p, std.bq* h)
 	{
-		return f;
+		return p;
 	}
 
-	internal unsafe static std.av* StringAssignMove(std.av* f, std.av* _Right)
+	internal unsafe static std.WideString* StringAssignMove(std.WideString* p, std.WideString* _Right)
 	{
 		// Self-assignment is skipped. Otherwise the tidy step just below would free the very
 		// buffer that is about to be read.
-		if (f != _Right)
+		if (p != _Right)
 		{
-			if ((uint)(*(int*)((IntPtr)f + 20)) >= 8u)
+			if ((uint)(*(int*)((IntPtr)p + 20)) >= 8u)
 			{
-				delete(*(void**)f);
+				delete(*(void**)p);
 			}
-			*(int*)((IntPtr)f + 20) = 7;
-			*(int*)((IntPtr)f + 16) = 0;
-			*(ushort*)f = 0;
+			*(int*)((IntPtr)p + 20) = 7;
+			*(int*)((IntPtr)p + 16) = 0;
+			*(ushort*)p = 0;
 			// With a capacity below 8, the characters live inside the source object itself, so
 			// they have to be copied. The byte count is length * 2 + 2 so the terminator comes
 			// along; for example, a length of 5 copies 12 bytes.
 			if ((uint)(*(int*)((IntPtr)_Right + 20)) < 8u)
 			{
-				memmove(f, _Right, (uint)(*(int*)((IntPtr)_Right + 16) * 2 + 2));
+				memmove(p, _Right, (uint)(*(int*)((IntPtr)_Right + 16) * 2 + 2));
 			}
 			else
 			{
-				*(int*)f = *(int*)_Right;
+				*(int*)p = *(int*)_Right;
 				*(int*)_Right = 0;
 			}
-			*(int*)((IntPtr)f + 16) = *(int*)((IntPtr)_Right + 16);
-			*(int*)((IntPtr)f + 20) = *(int*)((IntPtr)_Right + 20);
+			*(int*)((IntPtr)p + 16) = *(int*)((IntPtr)_Right + 16);
+			*(int*)((IntPtr)p + 20) = *(int*)((IntPtr)_Right + 20);
 			*(int*)((IntPtr)_Right + 16) = 0;
 			*(int*)((IntPtr)_Right + 20) = 0;
 		}
-		return f;
+		return p;
 	}
 
-	internal unsafe static std.av* StringAssignCString(std.av* f, char* _Ptr)
+	internal unsafe static std.WideString* StringAssignCString(std.WideString* p, char* _Ptr)
 	{
 		uint num = CharLength(_Ptr);
-		return sh(f, _Ptr, num);
+		return StringAssign(p, _Ptr, num);
 	}
 
-	internal unsafe static std.bw* StringValConstruct(std.bw* f, std.bs* _Al)
+	internal unsafe static std.StringVal* StringValConstruct(std.StringVal* p, std.WideAllocator* _Al)
 	{
-		return f;
+		return p;
 	}
 
-	internal unsafe static void StringValDestruct(std.bw* f)
+	internal unsafe static void StringValDestruct(std.StringVal* p)
 	{
 	}
 
-	internal unsafe static std.bs* WideAllocatorConstruct(std.bs* f)
+	internal unsafe static std.WideAllocator* WideAllocatorConstruct(std.WideAllocator* p)
 	{
-		return f;
+		return p;
 	}
 
 	[SpecialName]
-	internal unsafe static std.bs* WideAllocatorAssign(std.bs* f, std.bs* h)
+	internal unsafe static std.WideAllocator* WideAllocatorAssign(std.WideAllocator* p, std.WideAllocator* h)
 	{
-		return f;
+		return p;
 	}
 
-	internal unsafe static std.av* StringCopyAssign(std.av* f, std.av* _Right)
+	internal unsafe static std.WideString* StringCopyAssign(std.WideString* p, std.WideString* _Right)
 	{
-		return sh(f, _Right, 0u, uint.MaxValue);
+		return StringAssign(p, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.bs* GetStringAllocator(std.av* f, std.bs* h)
+	internal unsafe static std.WideAllocator* GetStringAllocator(std.WideString* p, std.WideAllocator* h)
 	{
 		return h;
 	}
 
-	internal unsafe static void StringSetSize(std.av* f, uint _Newsize)
+	internal unsafe static void StringSetSize(std.WideString* p, uint _Newsize)
 	{
-		*(int*)((IntPtr)f + 16) = (int)_Newsize;
+		*(int*)((IntPtr)p + 16) = (int)_Newsize;
 		char* ptr;
-		if ((uint)(*(int*)((IntPtr)f + 20)) >= 8u)
+		if ((uint)(*(int*)((IntPtr)p + 20)) >= 8u)
 		{
-			ptr = *(char**)f;
+			ptr = *(char**)p;
 		}
 		else
 		{
-			ptr = (char*)f;
+			ptr = (char*)p;
 		}
 		*(ushort*)((byte*)ptr + _Newsize * 2u) = 0;
 	}
 
-	internal unsafe static void WideAllocatorDeallocate(std.bs* f, char* _Ptr, uint __unnamed001)
+	internal unsafe static void WideAllocatorDeallocate(std.WideAllocator* p, char* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal unsafe static std.av* StringCopyFrom(std.av* f, std.av* _Right)
+	internal unsafe static std.WideString* StringCopyFrom(std.WideString* p, std.WideString* _Right)
 	{
-		return sh(f, _Right, 0u, uint.MaxValue);
+		return StringAssign(p, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static uint StringMaxSize(std.av* f)
+	internal unsafe static uint StringMaxSize(std.WideString* p)
 	{
 		return 2147483646u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StringContains(std.av* f, char* _Ptr)
+	internal unsafe static bool StringContains(std.WideString* p, char* _Ptr)
 	{
 		if (_Ptr != null)
 		{
-			uint num = (uint)(*(int*)((IntPtr)f + 20));
+			uint num = (uint)(*(int*)((IntPtr)p + 20));
 			char* ptr;
 			if (num >= 8u)
 			{
-				ptr = *(char**)f;
+				ptr = *(char**)p;
 			}
 			else
 			{
-				ptr = (char*)f;
+				ptr = (char*)p;
 			}
 			if (_Ptr >= ptr)
 			{
 				char* ptr2;
 				if (num >= 8u)
 				{
-					ptr2 = *(char**)f;
+					ptr2 = *(char**)p;
 				}
 				else
 				{
-					ptr2 = (char*)f;
+					ptr2 = (char*)p;
 				}
 				// True only when _Ptr falls in [data, data + length), i.e. it points into this
 				// string's own characters. A null pointer, or one just past the end, gives false.
 				// Callers use this to detect copying from a string into itself.
-				if (ptr2 + *(int*)((IntPtr)f + 16) > _Ptr)
+				if (ptr2 + *(int*)((IntPtr)p + 16) > _Ptr)
 				{
 					return true;
 				}
@@ -1074,17 +1074,17 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static char* WideAllocatorAllocate(std.bs* f, uint _Count)
+	internal unsafe static char* WideAllocatorAllocate(std.WideAllocator* p, uint _Count)
 	{
-		return wh(_Count, 0);
+		return AllocateWideChars(_Count, 0);
 	}
 
-	internal unsafe static uint WideAllocatorMaxSize(std.bs* f)
+	internal unsafe static uint WideAllocatorMaxSize(std.WideAllocator* p)
 	{
 		return 2147483647u;
 	}
 
-	internal unsafe static int GetSymmetry(ca* f, Graphs.LDTSymmetry* pVal)
+	internal unsafe static int GetSymmetry(EulumdatLightDistributionAdapter* p, Graphs.LDTSymmetry* pVal)
 	{
 		if (pVal == null)
 		{
@@ -1093,27 +1093,27 @@ internal partial class Module1
 		// Byte 4 of every wrapper holds the raw IUnknown pointer of the managed object.
 		// Marshal.GetObjectForIUnknown turns it back into the runtime object that the property
 		// read is forwarded to.
-		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*(int*)pVal = Convert.ToInt32(basicLightDistribution.Symmetry);
 		return 0;
 	}
 
-	internal unsafe static int GetIsAbsolutePhotometry(ca* f, bool* bVal)
+	internal unsafe static int GetIsAbsolutePhotometry(EulumdatLightDistributionAdapter* p, bool* bVal)
 	{
 		// This getter has no null check on the out pointer, unlike GetSymmetry above.
-		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*bVal = basicLightDistribution.IsAbsolutePhotometry;
 		return 0;
 	}
 
-	internal unsafe static int GetTotalFlux(ca* f, double* pVal)
+	internal unsafe static int GetTotalFlux(EulumdatLightDistributionAdapter* p, double* pVal)
 	{
-		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicLightDistribution.TotalFlux;
 		return 0;
 	}
 
-	internal unsafe static int GetCPlanes(ca* f, int* pnPlanes, float** ppPlanes)
+	internal unsafe static int GetCPlanes(EulumdatLightDistributionAdapter* p, int* pnPlanes, float** ppPlanes)
 	{
 		if (pnPlanes == null)
 		{
@@ -1125,7 +1125,7 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		float[] cPlanes = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)))).CPlanes;
+		float[] cPlanes = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).CPlanes;
 		uint num = (uint)cPlanes.Length;
 		uint num2;
 		// For 0x3FFFFFFF elements or fewer, count * 4 still fits in 32 bits. For a larger count,
@@ -1146,7 +1146,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetGAngles(ca* f, int* pnAngles, float** ppAngles)
+	internal unsafe static int GetGAngles(EulumdatLightDistributionAdapter* p, int* pnAngles, float** ppAngles)
 	{
 		if (pnAngles == null)
 		{
@@ -1156,7 +1156,7 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		float[] gAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)))).GAngles;
+		float[] gAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).GAngles;
 		uint num = (uint)gAngles.Length;
 		uint num2;
 		if (num <= 1073741823u)
@@ -1174,7 +1174,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetIntensityValues(ca* f, int* pnCPlanes, int* pnGAngles, float** ppValues)
+	internal unsafe static int GetIntensityValues(EulumdatLightDistributionAdapter* p, int* pnCPlanes, int* pnGAngles, float** ppValues)
 	{
 		if (pnCPlanes == null)
 		{
@@ -1190,11 +1190,11 @@ internal partial class Module1
 		}
 		// The COM object is fetched again for each property. Each call goes through the same
 		// pointer stored at byte 4 of the wrapper.
-		IBasicLightDistribution obj = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution obj = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnCPlanes = obj.CPlanes.Length;
-		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnGAngles = obj2.GAngles.Length;
-		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)))).IValues;
+		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).IValues;
 		// The buffer is sized as planes x angles, so the values are treated as one block of
 		// planes, each holding every angle. For example, 24 planes x 19 angles = 456 floats = 1824
 		// bytes.
@@ -1215,501 +1215,501 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetLumLength(cc* f, double* pVal)
+	internal unsafe static int GetLumLength(EulumdatPhotometricAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumLength;
 		return 0;
 	}
 
-	internal unsafe static int GetLumWidth(cc* f, double* pVal)
+	internal unsafe static int GetLumWidth(EulumdatPhotometricAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumWidth;
 		return 0;
 	}
 
-	internal unsafe static int GetLumHeightC0(cc* f, double* pVal)
+	internal unsafe static int GetLumHeightC0(EulumdatPhotometricAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumHeightC0;
 		return 0;
 	}
 
-	internal unsafe static int GetLumHeightC90(cc* f, double* pVal)
+	internal unsafe static int GetLumHeightC90(EulumdatPhotometricAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumHeightC90;
 		return 0;
 	}
 
-	internal unsafe static int GetLumHeightC180(cc* f, double* pVal)
+	internal unsafe static int GetLumHeightC180(EulumdatPhotometricAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumHeightC180;
 		return 0;
 	}
 
-	internal unsafe static int GetLumHeightC270(cc* f, double* pVal)
+	internal unsafe static int GetLumHeightC270(EulumdatPhotometricAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumHeightC270;
 		return 0;
 	}
 
-	internal unsafe static int GetIdentification(cd* f, std.av* pVal)
+	internal unsafe static int GetIdentification(EulumdatAdapter* p, std.WideString* pVal)
 	{
 		// Copies the whole of the identification string at byte 12. The arguments 0 and
 		// uint.MaxValue select the full source range.
-		sh(pVal, (std.av*)((IntPtr)f + 12), 0u, uint.MaxValue);
+		StringAssign(pVal, (std.WideString*)((IntPtr)p + 12), 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetIdentification(cd* f, std.av* newVal)
+	internal unsafe static int SetIdentification(EulumdatAdapter* p, std.WideString* newVal)
 	{
-		sh((std.av*)((IntPtr)f + 12), newVal, 0u, uint.MaxValue);
+		StringAssign((std.WideString*)((IntPtr)p + 12), newVal, 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int GetLdtType(cd* f, Graphs.LDTType* pVal)
-	{
-		if (pVal == null)
-		{
-			return -2147467261;
-		}
-		*(int*)pVal = *(int*)((IntPtr)f + 40);
-		return 0;
-	}
-
-	internal unsafe static int SetLdtType(cd* f, Graphs.LDTType pVal)
-	{
-		*(int*)((IntPtr)f + 40) = (int)pVal;
-		return 0;
-	}
-
-	internal unsafe static int SetSymmetry(cd* f, Graphs.LDTSymmetry pVal)
-	{
-		*(int*)((IntPtr)f + 44) = (int)pVal;
-		return 0;
-	}
-
-	internal unsafe static int GetCPlaneCount(cd* f, int* pVal)
+	internal unsafe static int GetLdtType(EulumdatAdapter* p, Graphs.LDTType* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		*pVal = (*(int*)((IntPtr)f + 376) - *(int*)((IntPtr)f + 372)) >> 2;
+		*(int*)pVal = *(int*)((IntPtr)p + 40);
 		return 0;
 	}
 
-	internal unsafe static int GetCPlaneDistance(cd* f, float* pVal)
+	internal unsafe static int SetLdtType(EulumdatAdapter* p, Graphs.LDTType pVal)
+	{
+		*(int*)((IntPtr)p + 40) = (int)pVal;
+		return 0;
+	}
+
+	internal unsafe static int SetSymmetry(EulumdatAdapter* p, Graphs.LDTSymmetry pVal)
+	{
+		*(int*)((IntPtr)p + 44) = (int)pVal;
+		return 0;
+	}
+
+	internal unsafe static int GetCPlaneCount(EulumdatAdapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		*pVal = *(float*)((IntPtr)f + 52);
+		*pVal = (*(int*)((IntPtr)p + 376) - *(int*)((IntPtr)p + 372)) >> 2;
 		return 0;
 	}
 
-	internal unsafe static int SetCPlaneDistance(cd* f, float pVal)
-	{
-		*(float*)((IntPtr)f + 52) = pVal;
-		return 0;
-	}
-
-	internal unsafe static int GetGAngleCount(cd* f, int* pVal)
+	internal unsafe static int GetCPlaneDistance(EulumdatAdapter* p, float* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		*pVal = (*(int*)((IntPtr)f + 392) - *(int*)((IntPtr)f + 388)) >> 2;
+		*pVal = *(float*)((IntPtr)p + 52);
 		return 0;
 	}
 
-	internal unsafe static int GetGAngleDistance(cd* f, float* pVal)
+	internal unsafe static int SetCPlaneDistance(EulumdatAdapter* p, float pVal)
+	{
+		*(float*)((IntPtr)p + 52) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int GetGAngleCount(EulumdatAdapter* p, int* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		*pVal = *(float*)((IntPtr)f + 60);
+		*pVal = (*(int*)((IntPtr)p + 392) - *(int*)((IntPtr)p + 388)) >> 2;
 		return 0;
 	}
 
-	internal unsafe static int SetGAngleDistance(cd* f, float pVal)
-	{
-		*(float*)((IntPtr)f + 60) = pVal;
-		return 0;
-	}
-
-	internal unsafe static int GetReportNumber(cd* f, std.av* pVal)
-	{
-		sh(pVal, (std.av*)((IntPtr)f + 64), 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int SetReportNumber(cd* f, std.av* pVal)
-	{
-		sh((std.av*)((IntPtr)f + 64), pVal, 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int GetLuminaireName(cd* f, std.av* pVal)
-	{
-		sh(pVal, (std.av*)((IntPtr)f + 92), 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int SetLuminaireName(cd* f, std.av* pVal)
-	{
-		sh((std.av*)((IntPtr)f + 92), pVal, 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int GetLuminaireNumber(cd* f, std.av* pVal)
-	{
-		sh(pVal, (std.av*)((IntPtr)f + 120), 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int SetLuminaireNumber(cd* f, std.av* pVal)
-	{
-		sh((std.av*)((IntPtr)f + 120), pVal, 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int GetFileName(cd* f, std.av* pVal)
-	{
-		sh(pVal, (std.av*)((IntPtr)f + 148), 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int SetFileName(cd* f, std.av* pVal)
-	{
-		sh((std.av*)((IntPtr)f + 148), pVal, 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int GetDateUser(cd* f, std.av* pVal)
-	{
-		sh(pVal, (std.av*)((IntPtr)f + 176), 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int SetDateUser(cd* f, std.av* pVal)
-	{
-		sh((std.av*)((IntPtr)f + 176), pVal, 0u, uint.MaxValue);
-		return 0;
-	}
-
-	internal unsafe static int GetLength(cd* f, double* pVal)
+	internal unsafe static int GetGAngleDistance(EulumdatAdapter* p, float* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		*pVal = *(double*)((IntPtr)f + 208);
+		*pVal = *(float*)((IntPtr)p + 60);
 		return 0;
 	}
 
-	internal unsafe static int SetLength(cd* f, double pVal)
+	internal unsafe static int SetGAngleDistance(EulumdatAdapter* p, float pVal)
 	{
-		*(double*)((IntPtr)f + 208) = pVal;
+		*(float*)((IntPtr)p + 60) = pVal;
 		return 0;
 	}
 
-	internal unsafe static int GetWidth(cd* f, double* pVal)
+	internal unsafe static int GetReportNumber(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		if (pVal == null)
-		{
-			return -2147467261;
-		}
-		*pVal = *(double*)((IntPtr)f + 216);
+		StringAssign(pVal, (std.WideString*)((IntPtr)p + 64), 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetWidth(cd* f, double pVal)
+	internal unsafe static int SetReportNumber(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		*(double*)((IntPtr)f + 216) = pVal;
+		StringAssign((std.WideString*)((IntPtr)p + 64), pVal, 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int GetHeight(cd* f, double* pVal)
+	internal unsafe static int GetLuminaireName(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		if (pVal == null)
-		{
-			return -2147467261;
-		}
-		*pVal = *(double*)((IntPtr)f + 224);
+		StringAssign(pVal, (std.WideString*)((IntPtr)p + 92), 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetHeight(cd* f, double pVal)
+	internal unsafe static int SetLuminaireName(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		*(double*)((IntPtr)f + 224) = pVal;
+		StringAssign((std.WideString*)((IntPtr)p + 92), pVal, 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetLuminousAreaLength(cd* f, double pVal)
+	internal unsafe static int GetLuminaireNumber(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		*(double*)((IntPtr)f + 232) = pVal;
+		StringAssign(pVal, (std.WideString*)((IntPtr)p + 120), 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetLuminousAreaWidth(cd* f, double pVal)
+	internal unsafe static int SetLuminaireNumber(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		*(double*)((IntPtr)f + 240) = pVal;
+		StringAssign((std.WideString*)((IntPtr)p + 120), pVal, 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetLuminousAreaHeightC0(cd* f, double pVal)
+	internal unsafe static int GetFileName(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		*(double*)((IntPtr)f + 248) = pVal;
+		StringAssign(pVal, (std.WideString*)((IntPtr)p + 148), 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetLuminousAreaHeightC90(cd* f, double pVal)
+	internal unsafe static int SetFileName(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		*(double*)((IntPtr)f + 256) = pVal;
+		StringAssign((std.WideString*)((IntPtr)p + 148), pVal, 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetLuminousAreaHeightC180(cd* f, double pVal)
+	internal unsafe static int GetDateUser(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		*(double*)((IntPtr)f + 264) = pVal;
+		StringAssign(pVal, (std.WideString*)((IntPtr)p + 176), 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetLuminousAreaHeightC270(cd* f, double pVal)
+	internal unsafe static int SetDateUser(EulumdatAdapter* p, std.WideString* pVal)
 	{
-		*(double*)((IntPtr)f + 272) = pVal;
+		StringAssign((std.WideString*)((IntPtr)p + 176), pVal, 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int GetDownwardFluxFraction(cd* f, double* pVal)
+	internal unsafe static int GetLength(EulumdatAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		*pVal = *(double*)((IntPtr)f + 280);
+		*pVal = *(double*)((IntPtr)p + 208);
 		return 0;
 	}
 
-	internal unsafe static int SetDownwardFluxFraction(cd* f, double pVal)
+	internal unsafe static int SetLength(EulumdatAdapter* p, double pVal)
 	{
-		*(double*)((IntPtr)f + 280) = pVal;
+		*(double*)((IntPtr)p + 208) = pVal;
 		return 0;
 	}
 
-	internal unsafe static int GetLightOutputRatio(cd* f, double* pVal)
-	{
-		if (pVal == null)
-		{
-			return -2147467261;
-		}
-		*pVal = *(double*)((IntPtr)f + 288);
-		return 0;
-	}
-
-	internal unsafe static int SetLightOutputRatio(cd* f, double pVal)
-	{
-		*(double*)((IntPtr)f + 288) = pVal;
-		return 0;
-	}
-
-	internal unsafe static int GetConversionFactor(cd* f, double* pVal)
+	internal unsafe static int GetWidth(EulumdatAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		*pVal = *(double*)((IntPtr)f + 296);
+		*pVal = *(double*)((IntPtr)p + 216);
 		return 0;
 	}
 
-	internal unsafe static int SetConversionFactor(cd* f, double pVal)
+	internal unsafe static int SetWidth(EulumdatAdapter* p, double pVal)
 	{
-		*(double*)((IntPtr)f + 296) = pVal;
+		*(double*)((IntPtr)p + 216) = pVal;
 		return 0;
 	}
 
-	internal unsafe static int GetTiltAngle(cd* f, double* pVal)
-	{
-		if (pVal == null)
-		{
-			return -2147467261;
-		}
-		*pVal = *(double*)((IntPtr)f + 304);
-		return 0;
-	}
-
-	internal unsafe static int SetTiltAngle(cd* f, double pVal)
-	{
-		*(double*)((IntPtr)f + 304) = pVal;
-		return 0;
-	}
-
-	internal unsafe static int GetEquipmentCount(cd* f, int* pVal)
+	internal unsafe static int GetHeight(EulumdatAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		*pVal = (*(int*)((IntPtr)f + 320) - *(int*)((IntPtr)f + 316)) / 80;
+		*pVal = *(double*)((IntPtr)p + 224);
 		return 0;
 	}
 
-	internal unsafe static int SetEquipmentCount(cd* f, int pVal)
+	internal unsafe static int SetHeight(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 224) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int SetLuminousAreaLength(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 232) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int SetLuminousAreaWidth(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 240) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int SetLuminousAreaHeightC0(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 248) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int SetLuminousAreaHeightC90(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 256) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int SetLuminousAreaHeightC180(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 264) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int SetLuminousAreaHeightC270(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 272) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int GetDownwardFluxFraction(EulumdatAdapter* p, double* pVal)
+	{
+		if (pVal == null)
+		{
+			return -2147467261;
+		}
+		*pVal = *(double*)((IntPtr)p + 280);
+		return 0;
+	}
+
+	internal unsafe static int SetDownwardFluxFraction(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 280) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int GetLightOutputRatio(EulumdatAdapter* p, double* pVal)
+	{
+		if (pVal == null)
+		{
+			return -2147467261;
+		}
+		*pVal = *(double*)((IntPtr)p + 288);
+		return 0;
+	}
+
+	internal unsafe static int SetLightOutputRatio(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 288) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int GetConversionFactor(EulumdatAdapter* p, double* pVal)
+	{
+		if (pVal == null)
+		{
+			return -2147467261;
+		}
+		*pVal = *(double*)((IntPtr)p + 296);
+		return 0;
+	}
+
+	internal unsafe static int SetConversionFactor(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 296) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int GetTiltAngle(EulumdatAdapter* p, double* pVal)
+	{
+		if (pVal == null)
+		{
+			return -2147467261;
+		}
+		*pVal = *(double*)((IntPtr)p + 304);
+		return 0;
+	}
+
+	internal unsafe static int SetTiltAngle(EulumdatAdapter* p, double pVal)
+	{
+		*(double*)((IntPtr)p + 304) = pVal;
+		return 0;
+	}
+
+	internal unsafe static int GetEquipmentCount(EulumdatAdapter* p, int* pVal)
+	{
+		if (pVal == null)
+		{
+			return -2147467261;
+		}
+		*pVal = (*(int*)((IntPtr)p + 320) - *(int*)((IntPtr)p + 316)) / 80;
+		return 0;
+	}
+
+	internal unsafe static int SetEquipmentCount(EulumdatAdapter* p, int pVal)
 	{
 		// Resizes the equipment vector to pVal entries. The value is passed unsigned, so a
 		// negative count becomes a very large one.
-		wp((std.ce*)((IntPtr)f + 316), (uint)pVal);
+		EquipmentVectorResize((std.EquipmentVector*)((IntPtr)p + 316), (uint)pVal);
 		return 0;
 	}
 
-	internal unsafe static int GetEquipmentLampType(cd* f, int Index, std.av* pVal)
+	internal unsafe static int GetEquipmentLampType(EulumdatAdapter* p, int Index, std.WideString* pVal)
 	{
 		// Entry Index starts at begin + Index * 80. Its lamp-type string sits at byte 4 of the
 		// entry and its colour string at byte 40. The index is not range-checked here.
-		sh(pVal, (std.av*)(Index * 80 + *(int*)((IntPtr)f + 316) + 4), 0u, uint.MaxValue);
+		StringAssign(pVal, (std.WideString*)(Index * 80 + *(int*)((IntPtr)p + 316) + 4), 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetEquipmentLampType(cd* f, int Index, std.av* pVal)
+	internal unsafe static int SetEquipmentLampType(EulumdatAdapter* p, int Index, std.WideString* pVal)
 	{
-		sh((std.av*)(Index * 80 + *(int*)((IntPtr)f + 316) + 4), pVal, 0u, uint.MaxValue);
+		StringAssign((std.WideString*)(Index * 80 + *(int*)((IntPtr)p + 316) + 4), pVal, 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int GetEquipmentColour(cd* f, int Index, std.av* pVal)
+	internal unsafe static int GetEquipmentColour(EulumdatAdapter* p, int Index, std.WideString* pVal)
 	{
-		sh(pVal, (std.av*)(Index * 80 + *(int*)((IntPtr)f + 316) + 40), 0u, uint.MaxValue);
+		StringAssign(pVal, (std.WideString*)(Index * 80 + *(int*)((IntPtr)p + 316) + 40), 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetEquipmentColour(cd* f, int Index, std.av* pVal)
+	internal unsafe static int SetEquipmentColour(EulumdatAdapter* p, int Index, std.WideString* pVal)
 	{
-		sh((std.av*)(Index * 80 + *(int*)((IntPtr)f + 316) + 40), pVal, 0u, uint.MaxValue);
+		StringAssign((std.WideString*)(Index * 80 + *(int*)((IntPtr)p + 316) + 40), pVal, 0u, uint.MaxValue);
 		return 0;
 	}
 
-	internal unsafe static int SetPrimaryFlag(cd* f, [MarshalAs(UnmanagedType.U1)] bool pVal)
+	internal unsafe static int SetPrimaryFlag(EulumdatAdapter* p, [MarshalAs(UnmanagedType.U1)] bool pVal)
 	{
-		*(bool*)((IntPtr)f + 404) = pVal;
+		*(bool*)((IntPtr)p + 404) = pVal;
 		return 0;
 	}
 
-	internal unsafe static int GetPrimaryFlag(cd* f, bool* bVal)
+	internal unsafe static int GetPrimaryFlag(EulumdatAdapter* p, bool* bVal)
 	{
 		if (bVal == null)
 		{
 			return -2147467261;
 		}
-		*(byte*)bVal = *(byte*)((IntPtr)f + 404);
+		*(byte*)bVal = *(byte*)((IntPtr)p + 404);
 		return 0;
 	}
 
-	internal unsafe static int SetSecondaryFlag(cd* f, [MarshalAs(UnmanagedType.U1)] bool pVal)
+	internal unsafe static int SetSecondaryFlag(EulumdatAdapter* p, [MarshalAs(UnmanagedType.U1)] bool pVal)
 	{
-		*(bool*)((IntPtr)f + 424) = pVal;
+		*(bool*)((IntPtr)p + 424) = pVal;
 		return 0;
 	}
 
-	internal unsafe static int GetSecondaryFlag(cd* f, bool* pVal)
+	internal unsafe static int GetSecondaryFlag(EulumdatAdapter* p, bool* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		*(byte*)pVal = *(byte*)((IntPtr)f + 424);
+		*(byte*)pVal = *(byte*)((IntPtr)p + 424);
 		return 0;
 	}
 
-	internal unsafe static std.bs* ForwardAllocator(std.bs* _Arg)
+	internal unsafe static std.WideAllocator* ForwardAllocator(std.WideAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static std.av* ForwardString(std.av* _Arg)
+	internal unsafe static std.WideString* ForwardString(std.WideString* _Arg)
 	{
 		return _Arg;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool WideAllocatorNotEqual(std.bs* _Left, std.bs* _Right)
+	internal unsafe static bool WideAllocatorNotEqual(std.WideAllocator* _Left, std.WideAllocator* _Right)
 	{
 		return false;
 	}
 
-	internal unsafe static std.ce* EquipmentVectorConstruct(std.ce* f)
+	internal unsafe static std.EquipmentVector* EquipmentVectorConstruct(std.EquipmentVector* p)
 	{
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
-		return f;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
+		return p;
 	}
 
-	internal unsafe static void EquipmentVectorDestruct(std.ce* f)
+	internal unsafe static void EquipmentVectorDestruct(std.EquipmentVector* p)
 	{
-		EquipmentVectorTidy(f);
+		EquipmentVectorTidy(p);
 	}
 
-	internal unsafe static uint EquipmentVectorSize(std.ce* f)
+	internal unsafe static uint EquipmentVectorSize(std.EquipmentVector* p)
 	{
 		// Entries in use: (end - begin) / 80.
-		return (uint)((*(int*)((IntPtr)f + 4) - *(int*)f) / 80);
+		return (uint)((*(int*)((IntPtr)p + 4) - *(int*)p) / 80);
 	}
 
-	internal unsafe static StdEquipment* EquipmentVectorAt(std.ce* f, uint _Pos)
+	internal unsafe static StdEquipment* EquipmentVectorAt(std.EquipmentVector* p, uint _Pos)
 	{
 		// No bounds check; _Pos must be below the size.
-		return (StdEquipment*)(*(byte**)f + _Pos * 80u);
+		return (StdEquipment*)(*(byte**)p + _Pos * 80u);
 	}
 
-	internal unsafe static void EquipmentVectorPushBack(std.ce* f, StdEquipment* _Val)
+	internal unsafe static void EquipmentVectorPushBack(std.EquipmentVector* p, StdEquipment* _Val)
 	{
-		StdEquipment* last = *(StdEquipment**)((IntPtr)f + 4);
+		StdEquipment* last = *(StdEquipment**)((IntPtr)p + 4);
 		// When _Val points inside this vector, its index is saved first. Growing may move the
 		// storage, and the element pointer is rebuilt from the new base afterwards.
-		if (_Val < last && *(StdEquipment**)f <= _Val)
+		if (_Val < last && *(StdEquipment**)p <= _Val)
 		{
-			int index = (int)(((byte*)_Val - *(byte**)f) / 80);
+			int index = (int)(((byte*)_Val - *(byte**)p) / 80);
 			// The vector is full when end equals the capacity pointer at byte 8. Only then is it
 			// grown by at least one element.
-			if ((int)last == *(int*)((IntPtr)f + 8))
+			if ((int)last == *(int*)((IntPtr)p + 8))
 			{
-				xe(f, 1u);
+				EquipmentVectorReserve(p, 1u);
 			}
-			StdEquipment* source = (StdEquipment*)(*(byte**)f + index * 80);
-			StdEquipment* ptr = *(StdEquipment**)((IntPtr)f + 4);
+			StdEquipment* source = (StdEquipment*)(*(byte**)p + index * 80);
+			StdEquipment* ptr = *(StdEquipment**)((IntPtr)p + 4);
 			bool flag = false;
 			try
 			{
@@ -1717,7 +1717,7 @@ internal partial class Module1
 				{
 					// Copy-constructs in place at the current end. The end pointer advances by 80
 					// bytes only after construction succeeds.
-					pt(ptr, source);
+					StdEquipmentCopyConstruct(ptr, source);
 				}
 				flag = true;
 			}
@@ -1730,20 +1730,20 @@ internal partial class Module1
 					delete(ptr, ptr);
 				}
 			}
-			*(int*)((IntPtr)f + 4) = *(int*)((IntPtr)f + 4) + 80;
+			*(int*)((IntPtr)p + 4) = *(int*)((IntPtr)p + 4) + 80;
 			return;
 		}
-		if ((int)last == *(int*)((IntPtr)f + 8))
+		if ((int)last == *(int*)((IntPtr)p + 8))
 		{
-			xe(f, 1u);
+			EquipmentVectorReserve(p, 1u);
 		}
-		StdEquipment* ptr3 = *(StdEquipment**)((IntPtr)f + 4);
+		StdEquipment* ptr3 = *(StdEquipment**)((IntPtr)p + 4);
 		bool flag2 = false;
 		try
 		{
 			if (ptr3 != null)
 			{
-				pt(ptr3, _Val);
+				StdEquipmentCopyConstruct(ptr3, _Val);
 			}
 			flag2 = true;
 		}
@@ -1754,53 +1754,53 @@ internal partial class Module1
 				delete(ptr3, ptr3);
 			}
 		}
-		*(int*)((IntPtr)f + 4) = *(int*)((IntPtr)f + 4) + 80;
+		*(int*)((IntPtr)p + 4) = *(int*)((IntPtr)p + 4) + 80;
 	}
 
-	internal unsafe static std.cf* FloatVectorConstruct(std.cf* f)
+	internal unsafe static std.FloatVector* FloatVectorConstruct(std.FloatVector* p)
 	{
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
-		return f;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
+		return p;
 	}
 
-	internal unsafe static void FloatVectorDestruct(std.cf* f)
+	internal unsafe static void FloatVectorDestruct(std.FloatVector* p)
 	{
 		// Floats need no per-element destruction, so only the block is freed.
-		if (*(int*)f != 0)
+		if (*(int*)p != 0)
 		{
-			OrphanAllIterators((std._Container_base0*)f);
-			delete(*(void**)f);
+			OrphanAllIterators((std._Container_base0*)p);
+			delete(*(void**)p);
 		}
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
 	}
 
-	internal unsafe static uint FloatVectorSize(std.cf* f)
+	internal unsafe static uint FloatVectorSize(std.FloatVector* p)
 	{
-		return (uint)((*(int*)((IntPtr)f + 4) - *(int*)f) >> 2);
+		return (uint)((*(int*)((IntPtr)p + 4) - *(int*)p) >> 2);
 	}
 
-	internal unsafe static float* FloatVectorAt(std.cf* f, uint _Pos)
+	internal unsafe static float* FloatVectorAt(std.FloatVector* p, uint _Pos)
 	{
-		return (float*)(*(byte**)f + _Pos * 4u);
+		return (float*)(*(byte**)p + _Pos * 4u);
 	}
 
-	internal unsafe static IEulumdat GetEulumdat(cd* f)
+	internal unsafe static IEulumdat GetEulumdat(EulumdatAdapter* p)
 	{
-		IntPtr ptr = new IntPtr(*(int*)((IntPtr)f + 4));
+		IntPtr ptr = new IntPtr(*(int*)((IntPtr)p + 4));
 		return (IEulumdat)Marshal.GetObjectForIUnknown(ptr);
 	}
 
-	internal unsafe static IEulumdatEquipment GetEquipment(cd* f, int index)
+	internal unsafe static IEulumdatEquipment GetEquipment(EulumdatAdapter* p, int index)
 	{
 		int num = 0;
 		// A linear walk that returns the entry at position index. A negative or too-large index
 		// runs off the end and returns null. The enumerator is disposed on every path, including
 		// the early return.
-		IEnumerator<IEulumdatEquipment> enumerator = GetEulumdat(f).StdEquipments.GetEnumerator();
+		IEnumerator<IEulumdatEquipment> enumerator = GetEulumdat(p).StdEquipments.GetEnumerator();
 		try
 		{
 			while (enumerator.MoveNext())
@@ -1823,156 +1823,156 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static std.ck* EquipmentVectorBegin(std.ce* f, std.ck* h)
+	internal unsafe static std.EquipmentIterator* EquipmentVectorBegin(std.EquipmentVector* p, std.EquipmentIterator* h)
 	{
-		*(int*)h = *(int*)f;
+		*(int*)h = *(int*)p;
 		return h;
 	}
 
-	internal unsafe static std.ck* EquipmentVectorEnd(std.ce* f, std.ck* h)
+	internal unsafe static std.EquipmentIterator* EquipmentVectorEnd(std.EquipmentVector* p, std.EquipmentIterator* h)
 	{
-		*(int*)h = *(int*)((IntPtr)f + 4);
+		*(int*)h = *(int*)((IntPtr)p + 4);
 		return h;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool EquipmentVectorContains(std.ce* f, StdEquipment* _Ptr)
+	internal unsafe static bool EquipmentVectorContains(std.EquipmentVector* p, StdEquipment* _Ptr)
 	{
-		return _Ptr < *(StdEquipment**)((IntPtr)f + 4) && *(StdEquipment**)f <= _Ptr;
+		return _Ptr < *(StdEquipment**)((IntPtr)p + 4) && *(StdEquipment**)p <= _Ptr;
 	}
 
-	internal unsafe static void EquipmentVectorTidy(std.ce* f)
+	internal unsafe static void EquipmentVectorTidy(std.EquipmentVector* p)
 	{
-		if (*(int*)f != 0)
+		if (*(int*)p != 0)
 		{
-			OrphanAllIterators((std._Container_base0*)f);
-			StdEquipment* ptr = *(StdEquipment**)((IntPtr)f + 4);
-			StdEquipment* ptr2 = *(StdEquipment**)f;
+			OrphanAllIterators((std._Container_base0*)p);
+			StdEquipment* ptr = *(StdEquipment**)((IntPtr)p + 4);
+			StdEquipment* ptr2 = *(StdEquipment**)p;
 			if (ptr2 != ptr)
 			{
 				do
 				{
 					// Each of the 80-byte entries is destroyed before the block is freed, because
 					// the entries own heap strings.
-					wl(ptr2);
+					StdEquipmentDestruct(ptr2);
 					ptr2 = (StdEquipment*)((byte*)ptr2 + 80);
 				}
 				while (ptr2 != ptr);
 			}
 			// After freeing, all three pointers are zeroed, so a second tidy or destruct finds
 			// begin == 0 and does nothing.
-			delete(*(void**)f);
+			delete(*(void**)p);
 		}
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
 	}
 
-	internal unsafe static void EquipmentVectorOrphanRange(std.ce* f, StdEquipment* h, StdEquipment* r)
+	internal unsafe static void EquipmentVectorOrphanRange(std.EquipmentVector* p, StdEquipment* h, StdEquipment* r)
 	{
 	}
 
-	internal unsafe static std.cl* EquipmentValConstruct(std.cl* f, std.cg* _Al)
+	internal unsafe static std.EquipmentVal* EquipmentValConstruct(std.EquipmentVal* p, std.EquipmentAllocator* _Al)
 	{
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
-		return f;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
+		return p;
 	}
 
-	internal unsafe static void EquipmentValDestruct(std.cl* f)
+	internal unsafe static void EquipmentValDestruct(std.EquipmentVal* p)
 	{
 	}
 
-	internal unsafe static std.cg* EquipmentAllocatorConstruct(std.cg* f)
+	internal unsafe static std.EquipmentAllocator* EquipmentAllocatorConstruct(std.EquipmentAllocator* p)
 	{
-		return f;
+		return p;
 	}
 
 	[SpecialName]
-	internal unsafe static std.cg* EquipmentAllocatorAssign(std.cg* f, std.cg* h)
+	internal unsafe static std.EquipmentAllocator* EquipmentAllocatorAssign(std.EquipmentAllocator* p, std.EquipmentAllocator* h)
 	{
-		return f;
+		return p;
 	}
 
-	internal unsafe static std.cm* FloatVectorBegin(std.cf* f, std.cm* h)
+	internal unsafe static std.FloatIterator* FloatVectorBegin(std.FloatVector* p, std.FloatIterator* h)
 	{
-		*(int*)h = *(int*)f;
+		*(int*)h = *(int*)p;
 		return h;
 	}
 
-	internal unsafe static std.cm* FloatVectorEnd(std.cf* f, std.cm* h)
+	internal unsafe static std.FloatIterator* FloatVectorEnd(std.FloatVector* p, std.FloatIterator* h)
 	{
-		*(int*)h = *(int*)((IntPtr)f + 4);
+		*(int*)h = *(int*)((IntPtr)p + 4);
 		return h;
 	}
 
-	internal unsafe static void FloatVectorTidy(std.cf* f)
+	internal unsafe static void FloatVectorTidy(std.FloatVector* p)
 	{
-		if (*(int*)f != 0)
+		if (*(int*)p != 0)
 		{
-			OrphanAllIterators((std._Container_base0*)f);
-			delete(*(void**)f);
+			OrphanAllIterators((std._Container_base0*)p);
+			delete(*(void**)p);
 		}
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
 	}
 
-	internal unsafe static std.FloatVal* FloatValConstruct(std.FloatVal* f, std.ci* _Al)
+	internal unsafe static std.FloatVal* FloatValConstruct(std.FloatVal* p, std.FloatAllocator* _Al)
 	{
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
-		return f;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
+		return p;
 	}
 
-	internal unsafe static void FloatValDestruct(std.FloatVal* f)
+	internal unsafe static void FloatValDestruct(std.FloatVal* p)
 	{
 	}
 
-	internal unsafe static std.ci* FloatAllocatorConstruct(std.ci* f)
+	internal unsafe static std.FloatAllocator* FloatAllocatorConstruct(std.FloatAllocator* p)
 	{
-		return f;
+		return p;
 	}
 
 	[SpecialName]
-	internal unsafe static std.ci* FloatAllocatorAssign(std.ci* f, std.ci* h)
+	internal unsafe static std.FloatAllocator* FloatAllocatorAssign(std.FloatAllocator* p, std.FloatAllocator* h)
 	{
-		return f;
+		return p;
 	}
 
-	internal unsafe static uint EquipmentVectorCapacity(std.ce* f)
+	internal unsafe static uint EquipmentVectorCapacity(std.EquipmentVector* p)
 	{
-		return (uint)((*(int*)((IntPtr)f + 8) - *(int*)f) / 80);
+		return (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) / 80);
 	}
 
-	internal unsafe static uint EquipmentVectorMaxSize(std.ce* f)
+	internal unsafe static uint EquipmentVectorMaxSize(std.EquipmentVector* p)
 	{
 		// 53687091 is 0xFFFFFFFF / 80, the largest number of 80-byte entries whose byte size still
 		// fits in 32 bits.
 		return 53687091u;
 	}
 
-	internal unsafe static void EquipmentVectorDestroyRange(std.ce* f, StdEquipment* _First, StdEquipment* _Last)
+	internal unsafe static void EquipmentVectorDestroyRange(std.EquipmentVector* p, StdEquipment* _First, StdEquipment* _Last)
 	{
 		StdEquipment* ptr = _First;
 		if (_First != _Last)
 		{
 			do
 			{
-				wl(ptr);
+				StdEquipmentDestruct(ptr);
 			}
 			while ((ptr = (StdEquipment*)((byte*)ptr + 80)) != _Last);
 		}
 	}
 
-	internal unsafe static uint EquipmentVectorGrowTo(std.ce* f, uint _Count)
+	internal unsafe static uint EquipmentVectorGrowTo(std.EquipmentVector* p, uint _Count)
 	{
 		// Growth adds half the current capacity; for example, 10 becomes 15. If that would pass
 		// the maximum, the result is 0 and the requested count is used instead. A request larger
 		// than the grown value always wins.
-		uint num = (uint)((*(int*)((IntPtr)f + 8) - *(int*)f) / 80);
+		uint num = (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) / 80);
 		uint num2 = num >> 1;
 		uint result;
 		if (53687091u - num2 < num)
@@ -1991,29 +1991,29 @@ internal partial class Module1
 		return num3;
 	}
 
-	internal unsafe static void EquipmentAllocatorDeallocate(std.cg* f, StdEquipment* _Ptr, uint __unnamed001)
+	internal unsafe static void EquipmentAllocatorDeallocate(std.EquipmentAllocator* p, StdEquipment* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal unsafe static uint FloatVectorCapacity(std.cf* f)
+	internal unsafe static uint FloatVectorCapacity(std.FloatVector* p)
 	{
-		return (uint)((*(int*)((IntPtr)f + 8) - *(int*)f) >> 2);
+		return (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) >> 2);
 	}
 
-	internal unsafe static uint FloatVectorMaxSize(std.cf* f)
+	internal unsafe static uint FloatVectorMaxSize(std.FloatVector* p)
 	{
 		// 1073741823 is 0xFFFFFFFF / 4, the limit for 4-byte floats.
 		return 1073741823u;
 	}
 
-	internal unsafe static void FloatVectorDestroyRange(std.cf* f, float* _First, float* _Last)
+	internal unsafe static void FloatVectorDestroyRange(std.FloatVector* p, float* _First, float* _Last)
 	{
 	}
 
-	internal unsafe static uint FloatVectorGrowTo(std.cf* f, uint _Count)
+	internal unsafe static uint FloatVectorGrowTo(std.FloatVector* p, uint _Count)
 	{
-		uint num = (uint)((*(int*)((IntPtr)f + 8) - *(int*)f) >> 2);
+		uint num = (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) >> 2);
 		uint num2 = num >> 1;
 		uint result;
 		if (1073741823u - num2 < num)
@@ -2032,108 +2032,108 @@ internal partial class Module1
 		return num3;
 	}
 
-	internal unsafe static void FloatAllocatorDeallocate(std.ci* f, float* _Ptr, uint __unnamed001)
+	internal unsafe static void FloatAllocatorDeallocate(std.FloatAllocator* p, float* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal unsafe static std.ck* EquipmentIteratorConstruct(std.ck* f, StdEquipment* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.EquipmentIterator* EquipmentIteratorConstruct(std.EquipmentIterator* p, StdEquipment* _Parg, std._Container_base0* _Pvector)
 	{
-		*(StdEquipment**)f = _Parg;
-		return f;
+		*(StdEquipment**)p = _Parg;
+		return p;
 	}
 
-	internal unsafe static std.ck* EquipmentIteratorAdvance(std.ck* f, int _Off)
+	internal unsafe static std.EquipmentIterator* EquipmentIteratorAdvance(std.EquipmentIterator* p, int _Off)
 	{
-		*(int*)f = *(int*)f + _Off * 80;
-		return f;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool EquipmentIteratorNotEqual(std.ag* f, std.ag* _Right)
-	{
-		return *(int*)f != *(int*)_Right;
-	}
-
-	internal unsafe static std.cm* FloatIteratorConstruct(std.cm* f, float* _Parg, std._Container_base0* _Pvector)
-	{
-		*(float**)f = _Parg;
-		return f;
-	}
-
-	internal unsafe static std.cm* FloatIteratorAdvance(std.cm* f, int _Off)
-	{
-		*(int*)f = *(int*)f + (_Off << 2);
-		return f;
+		*(int*)p = *(int*)p + _Off * 80;
+		return p;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool FloatIteratorNotEqual(std.ah* f, std.ah* _Right)
+	internal unsafe static bool EquipmentIteratorNotEqual(std.EquipmentConstIterator* p, std.EquipmentConstIterator* _Right)
 	{
-		return *(int*)f != *(int*)_Right;
+		return *(int*)p != *(int*)_Right;
 	}
 
-	internal unsafe static StdEquipment* EquipmentAllocatorAllocate(std.cg* f, uint _Count)
+	internal unsafe static std.FloatIterator* FloatIteratorConstruct(std.FloatIterator* p, float* _Parg, std._Container_base0* _Pvector)
 	{
-		return zq(_Count, 0);
+		*(float**)p = _Parg;
+		return p;
 	}
 
-	internal unsafe static uint EquipmentAllocatorMaxSize(std.cg* f)
+	internal unsafe static std.FloatIterator* FloatIteratorAdvance(std.FloatIterator* p, int _Off)
+	{
+		*(int*)p = *(int*)p + (_Off << 2);
+		return p;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool FloatIteratorNotEqual(std.FloatConstIterator* p, std.FloatConstIterator* _Right)
+	{
+		return *(int*)p != *(int*)_Right;
+	}
+
+	internal unsafe static StdEquipment* EquipmentAllocatorAllocate(std.EquipmentAllocator* p, uint _Count)
+	{
+		return AllocateEquipments(_Count, 0);
+	}
+
+	internal unsafe static uint EquipmentAllocatorMaxSize(std.EquipmentAllocator* p)
 	{
 		return 53687091u;
 	}
 
-	internal unsafe static float* FloatAllocatorAllocate(std.ci* f, uint _Count)
+	internal unsafe static float* FloatAllocatorAllocate(std.FloatAllocator* p, uint _Count)
 	{
-		return zr(_Count, 0);
+		return AllocateFloats(_Count, 0);
 	}
 
-	internal unsafe static uint FloatAllocatorMaxSize(std.ci* f)
+	internal unsafe static uint FloatAllocatorMaxSize(std.FloatAllocator* p)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static std.ag* EquipmentConstIteratorConstruct(std.ag* f, StdEquipment* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.EquipmentConstIterator* EquipmentConstIteratorConstruct(std.EquipmentConstIterator* p, StdEquipment* _Parg, std._Container_base0* _Pvector)
 	{
-		*(StdEquipment**)f = _Parg;
-		return f;
+		*(StdEquipment**)p = _Parg;
+		return p;
 	}
 
-	internal unsafe static std.ag* EquipmentConstIteratorAdvance(std.ag* f, int _Off)
+	internal unsafe static std.EquipmentConstIterator* EquipmentConstIteratorAdvance(std.EquipmentConstIterator* p, int _Off)
 	{
-		*(int*)f = *(int*)f + _Off * 80;
-		return f;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool EquipmentIteratorEqual(std.ag* f, std.ag* _Right)
-	{
-		return *(int*)f == *(int*)_Right;
-	}
-
-	internal unsafe static std.ah* FloatConstIteratorConstruct(std.ah* f, float* _Parg, std._Container_base0* _Pvector)
-	{
-		*(float**)f = _Parg;
-		return f;
-	}
-
-	internal unsafe static std.ah* FloatConstIteratorAdvance(std.ah* f, int _Off)
-	{
-		*(int*)f = *(int*)f + (_Off << 2);
-		return f;
+		*(int*)p = *(int*)p + _Off * 80;
+		return p;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool FloatIteratorEqual(std.ah* f, std.ah* _Right)
+	internal unsafe static bool EquipmentIteratorEqual(std.EquipmentConstIterator* p, std.EquipmentConstIterator* _Right)
 	{
-		return *(int*)f == *(int*)_Right;
+		return *(int*)p == *(int*)_Right;
 	}
 
-	internal unsafe static void EquipmentIteratorCompat(std.ag* f, std.ag* h)
+	internal unsafe static std.FloatConstIterator* FloatConstIteratorConstruct(std.FloatConstIterator* p, float* _Parg, std._Container_base0* _Pvector)
+	{
+		*(float**)p = _Parg;
+		return p;
+	}
+
+	internal unsafe static std.FloatConstIterator* FloatConstIteratorAdvance(std.FloatConstIterator* p, int _Off)
+	{
+		*(int*)p = *(int*)p + (_Off << 2);
+		return p;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool FloatIteratorEqual(std.FloatConstIterator* p, std.FloatConstIterator* _Right)
+	{
+		return *(int*)p == *(int*)_Right;
+	}
+
+	internal unsafe static void EquipmentIteratorCompat(std.EquipmentConstIterator* p, std.EquipmentConstIterator* h)
 	{
 	}
 
-	internal unsafe static void FloatIteratorCompat(std.ah* f, std.ah* h)
+	internal unsafe static void FloatIteratorCompat(std.FloatConstIterator* p, std.FloatConstIterator* h)
 	{
 	}
 
@@ -2154,15 +2154,15 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool WideAllocatorEqual(std.bs* f, std.bs* h)
+	internal unsafe static bool WideAllocatorEqual(std.WideAllocator* p, std.WideAllocator* h)
 	{
 		return true;
 	}
 
-	internal unsafe static void EquipmentUninitializedFill(StdEquipment* _First, uint _Count, StdEquipment* _Pval, std.cg* _Al)
+	internal unsafe static void EquipmentUninitializedFill(StdEquipment* _First, uint _Count, StdEquipment* _Pval, std.EquipmentAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Iter = default(std._Nonscalar_ptr_iterator_tag);
-		zw(_First, _Count, _Pval, _Al, 0, _Iter);
+		EquipmentUninitializedFill(_First, _Count, _Pval, _Al, 0, _Iter);
 	}
 
 	internal unsafe static StdEquipment* EquipmentMove(StdEquipment* _Val)
@@ -2170,7 +2170,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void EquipmentConstruct(std.cg* _Alval, StdEquipment* _Pdest, StdEquipment* _Src)
+	internal unsafe static void EquipmentConstruct(std.EquipmentAllocator* _Alval, StdEquipment* _Pdest, StdEquipment* _Src)
 	{
 		StdEquipment* ptr = _Pdest;
 		bool flag = false;
@@ -2178,7 +2178,7 @@ internal partial class Module1
 		{
 			if (_Pdest != null)
 			{
-				pt(_Pdest, _Src);
+				StdEquipmentCopyConstruct(_Pdest, _Src);
 			}
 			flag = true;
 		}
@@ -2191,7 +2191,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void EquipmentConstructMoved(std.cg* _Alval, StdEquipment* _Pdest, StdEquipment* _Src)
+	internal unsafe static void EquipmentConstructMoved(std.EquipmentAllocator* _Alval, StdEquipment* _Pdest, StdEquipment* _Src)
 	{
 		StdEquipment* ptr = _Pdest;
 		bool flag = false;
@@ -2199,7 +2199,7 @@ internal partial class Module1
 		{
 			if (_Pdest != null)
 			{
-				pt(_Pdest, _Src);
+				StdEquipmentCopyConstruct(_Pdest, _Src);
 			}
 			flag = true;
 		}
@@ -2212,7 +2212,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void FloatUninitializedFillZero(float* _First, uint _Count, float* _Pval, std.ci* _Al)
+	internal unsafe static void FloatUninitializedFillZero(float* _First, uint _Count, float* _Pval, std.FloatAllocator* _Al)
 	{
 		float* ptr = _First;
 		// Writes 0 into _Count slots regardless of _Pval; a count of 0 writes nothing.
@@ -2240,36 +2240,36 @@ internal partial class Module1
 		return (float*)((byte*)_Dest + num);
 	}
 
-	internal unsafe static StdEquipment* EquipmentUninitializedMove(std.ce* f, StdEquipment* _First, StdEquipment* _Last, StdEquipment* _Ptr)
+	internal unsafe static StdEquipment* EquipmentUninitializedMove(std.EquipmentVector* p, StdEquipment* _First, StdEquipment* _Last, StdEquipment* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Iter = default(std._Nonscalar_ptr_iterator_tag);
-		return aap(_First, _Last, _Ptr, (std.cg*)((IntPtr)f + 12), 0, _Iter);
+		return EquipmentUninitializedCopy(_First, _Last, _Ptr, (std.EquipmentAllocator*)((IntPtr)p + 12), 0, _Iter);
 	}
 
-	internal unsafe static void EquipmentDestroyRange(StdEquipment* _First, StdEquipment* _Last, std.cg* _Al)
+	internal unsafe static void EquipmentDestroyRange(StdEquipment* _First, StdEquipment* _Last, std.EquipmentAllocator* _Al)
 	{
 		StdEquipment* ptr = _First;
 		if (_First != _Last)
 		{
 			do
 			{
-				wl(ptr);
+				StdEquipmentDestruct(ptr);
 			}
 			while ((ptr = (StdEquipment*)((byte*)ptr + 80)) != _Last);
 		}
 	}
 
-	internal unsafe static float* FloatUninitializedMove(std.cf* f, float* _First, float* _Last, float* _Ptr)
+	internal unsafe static float* FloatUninitializedMove(std.FloatVector* p, float* _First, float* _Last, float* _Ptr)
 	{
 		uint num = (uint)(int)(((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (float*)((byte*)memmove(_Ptr, _First, num) + num);
 	}
 
-	internal unsafe static void FloatDestroyRange(float* _First, float* _Last, std.ci* _Al)
+	internal unsafe static void FloatDestroyRange(float* _First, float* _Last, std.FloatAllocator* _Al)
 	{
 	}
 
-	internal unsafe static void EquipmentAllocatorConstructAt(std.cg* f, StdEquipment* _Ptr, StdEquipment* _Val)
+	internal unsafe static void EquipmentAllocatorConstructAt(std.EquipmentAllocator* p, StdEquipment* _Ptr, StdEquipment* _Val)
 	{
 		StdEquipment* ptr = _Ptr;
 		bool flag = false;
@@ -2277,7 +2277,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				pt(_Ptr, _Val);
+				StdEquipmentCopyConstruct(_Ptr, _Val);
 			}
 			flag = true;
 		}
@@ -2290,12 +2290,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static StdEquipment* EquipmentPointerCategory(StdEquipment* f)
+	internal unsafe static StdEquipment* EquipmentPointerCategory(StdEquipment* p)
 	{
 		return null;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag EquipmentIteratorCategory(StdEquipment* f, StdEquipment* h)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag EquipmentIteratorCategory(StdEquipment* p, StdEquipment* h)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
@@ -2306,7 +2306,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void EquipmentAllocatorConstructMoved(std.cg* f, StdEquipment* _Ptr, StdEquipment* _Val)
+	internal unsafe static void EquipmentAllocatorConstructMoved(std.EquipmentAllocator* p, StdEquipment* _Ptr, StdEquipment* _Val)
 	{
 		StdEquipment* ptr = _Ptr;
 		bool flag = false;
@@ -2314,7 +2314,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				pt(_Ptr, _Val);
+				StdEquipmentCopyConstruct(_Ptr, _Val);
 			}
 			flag = true;
 		}
@@ -2332,18 +2332,18 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static float* FloatPointerCategory(float* f)
+	internal unsafe static float* FloatPointerCategory(float* p)
 	{
 		return null;
 	}
 
-	internal unsafe static std._Scalar_ptr_iterator_tag FloatIteratorCategory(float* f, float* h)
+	internal unsafe static std._Scalar_ptr_iterator_tag FloatIteratorCategory(float* p, float* h)
 	{
 		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static void FloatUninitializedFillZero(float* _First, uint _Count, float* __unnamed002, std.ci* __unnamed003, float* __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static void FloatUninitializedFillZero(float* _First, uint _Count, float* __unnamed002, std.FloatAllocator* __unnamed003, float* __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005)
 	{
 		float* ptr = _First;
 		for (uint num = _Count; 0u < _Count; _Count = num)
@@ -2365,11 +2365,11 @@ internal partial class Module1
 			do
 			{
 				*(int*)_Dest = *(int*)(ptr - 32);
-				// The strings are deep-copied with sh, not bit-copied. A raw copy would leave two
+				// The strings are deep-copied with StringAssign, not bit-copied. A raw copy would leave two
 				// entries sharing, and later double-freeing, one heap buffer.
-				sh((std.av*)((IntPtr)_Dest + 4), (std.av*)(ptr - 28), 0u, uint.MaxValue);
+				StringAssign((std.WideString*)((IntPtr)_Dest + 4), (std.WideString*)(ptr - 28), 0u, uint.MaxValue);
 				*(double*)((IntPtr)_Dest + 32) = *(double*)ptr;
-				sh((std.av*)((IntPtr)_Dest + 40), (std.av*)(ptr + 8), 0u, uint.MaxValue);
+				StringAssign((std.WideString*)((IntPtr)_Dest + 40), (std.WideString*)(ptr + 8), 0u, uint.MaxValue);
 				*(int*)((IntPtr)_Dest + 68) = *(int*)(ptr + 36);
 				*(double*)((IntPtr)_Dest + 72) = *(double*)(ptr + 40);
 				_Dest = (StdEquipment*)((byte*)_Dest + 80);
@@ -2387,31 +2387,31 @@ internal partial class Module1
 		return (float*)((byte*)_Dest + num);
 	}
 
-	internal unsafe static StdEquipment* EquipmentUninitializedCopy(StdEquipment* _First, StdEquipment* _Last, StdEquipment* _Dest, std.cg* _Al)
+	internal unsafe static StdEquipment* EquipmentUninitializedCopy(StdEquipment* _First, StdEquipment* _Last, StdEquipment* _Dest, std.EquipmentAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Iter = default(std._Nonscalar_ptr_iterator_tag);
-		return aap(_First, _Last, _Dest, _Al, 0, _Iter);
+		return EquipmentUninitializedCopy(_First, _Last, _Dest, _Al, 0, _Iter);
 	}
 
-	internal unsafe static void EquipmentDestroyRange(StdEquipment* _First, StdEquipment* _Last, std.cg* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void EquipmentDestroyRange(StdEquipment* _First, StdEquipment* _Last, std.EquipmentAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				wl(_First);
+				StdEquipmentDestruct(_First);
 			}
 			while ((_First = (StdEquipment*)((byte*)_First + 80)) != _Last);
 		}
 	}
 
-	internal unsafe static float* FloatUninitializedCopy(float* _First, float* _Last, float* _Dest, std.ci* _Al)
+	internal unsafe static float* FloatUninitializedCopy(float* _First, float* _Last, float* _Dest, std.FloatAllocator* _Al)
 	{
 		uint num = (uint)(int)(((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (float*)((byte*)memmove(_Dest, _First, num) + num);
 	}
 
-	internal unsafe static void FloatDestroyRange(float* _First, float* _Last, std.ci* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void FloatDestroyRange(float* _First, float* _Last, std.FloatAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
@@ -2423,7 +2423,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				pt(_Ptr, _Val);
+				StdEquipmentCopyConstruct(_Ptr, _Val);
 			}
 			flag = true;
 		}
@@ -2436,20 +2436,20 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static StdEquipment* EquipmentAssign(StdEquipment* f, StdEquipment* h)
+	internal unsafe static StdEquipment* EquipmentAssign(StdEquipment* p, StdEquipment* h)
 	{
-		*(int*)f = *(int*)h;
+		*(int*)p = *(int*)h;
 		// Member-wise assignment follows the same 80-byte layout as EquipmentCopy: the int, the
 		// two strings with deep copies, the doubles and the int at 68.
-		sh((std.av*)((IntPtr)f + 4), (std.av*)((IntPtr)h + 4), 0u, uint.MaxValue);
-		*(double*)((IntPtr)f + 32) = *(double*)((IntPtr)h + 32);
-		sh((std.av*)((IntPtr)f + 40), (std.av*)((IntPtr)h + 40), 0u, uint.MaxValue);
-		*(int*)((IntPtr)f + 68) = *(int*)((IntPtr)h + 68);
-		*(double*)((IntPtr)f + 72) = *(double*)((IntPtr)h + 72);
-		return f;
+		StringAssign((std.WideString*)((IntPtr)p + 4), (std.WideString*)((IntPtr)h + 4), 0u, uint.MaxValue);
+		*(double*)((IntPtr)p + 32) = *(double*)((IntPtr)h + 32);
+		StringAssign((std.WideString*)((IntPtr)p + 40), (std.WideString*)((IntPtr)h + 40), 0u, uint.MaxValue);
+		*(int*)((IntPtr)p + 68) = *(int*)((IntPtr)h + 68);
+		*(double*)((IntPtr)p + 72) = *(double*)((IntPtr)h + 72);
+		return p;
 	}
 
-	internal unsafe static void EquipmentConstructCopy(std.cg* _Alval, StdEquipment* _Pdest, StdEquipment* _Src)
+	internal unsafe static void EquipmentConstructCopy(std.EquipmentAllocator* _Alval, StdEquipment* _Pdest, StdEquipment* _Src)
 	{
 		StdEquipment* ptr = _Pdest;
 		bool flag = false;
@@ -2457,7 +2457,7 @@ internal partial class Module1
 		{
 			if (_Pdest != null)
 			{
-				pt(_Pdest, _Src);
+				StdEquipmentCopyConstruct(_Pdest, _Src);
 			}
 			flag = true;
 		}
@@ -2470,9 +2470,9 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void EquipmentDestroy(std.cg* _Alval, StdEquipment* _Pdest)
+	internal unsafe static void EquipmentDestroy(std.EquipmentAllocator* _Alval, StdEquipment* _Pdest)
 	{
-		wl(_Pdest);
+		StdEquipmentDestruct(_Pdest);
 	}
 
 	internal unsafe static void FloatFill(float* _Dest, uint _Count, float* _Val)
@@ -2496,13 +2496,13 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static float* FloatUninitializedCopy(float* _First, float* _Last, float* _Dest, std.ci* __unnamed003, float* __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static float* FloatUninitializedCopy(float* _First, float* _Last, float* _Dest, std.FloatAllocator* __unnamed003, float* __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005)
 	{
 		uint num = (uint)(int)(((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (float*)((byte*)memmove(_Dest, _First, num) + num);
 	}
 
-	internal unsafe static void EquipmentAllocatorConstructCopy(std.cg* f, StdEquipment* _Ptr, StdEquipment* _Val)
+	internal unsafe static void EquipmentAllocatorConstructCopy(std.EquipmentAllocator* p, StdEquipment* _Ptr, StdEquipment* _Val)
 	{
 		StdEquipment* ptr = _Ptr;
 		bool flag = false;
@@ -2510,7 +2510,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				pt(_Ptr, _Val);
+				StdEquipmentCopyConstruct(_Ptr, _Val);
 			}
 			flag = true;
 		}
@@ -2523,9 +2523,9 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void EquipmentAllocatorDestroy(std.cg* f, StdEquipment* _Ptr)
+	internal unsafe static void EquipmentAllocatorDestroy(std.EquipmentAllocator* p, StdEquipment* _Ptr)
 	{
-		wl(_Ptr);
+		StdEquipmentDestruct(_Ptr);
 	}
 
 	internal unsafe static StdEquipment* EquipmentForwardConst(StdEquipment* _Arg)
@@ -2535,22 +2535,22 @@ internal partial class Module1
 
 	internal unsafe static void EquipmentDestroy(StdEquipment* _Ptr)
 	{
-		wl(_Ptr);
+		StdEquipmentDestruct(_Ptr);
 	}
 
-	internal unsafe static void* EquipmentDeletingDestruct(StdEquipment* f, uint h)
+	internal unsafe static void* EquipmentDeletingDestruct(StdEquipment* p, uint h)
 	{
-		wl(f);
+		StdEquipmentDestruct(p);
 		// Bit 0 of h chooses between destroying in place and destroying then freeing the memory,
 		// so only heap-allocated objects should pass 1.
 		if ((h & 1) != 0)
 		{
-			delete(f);
+			delete(p);
 		}
-		return f;
+		return p;
 	}
 
-	internal unsafe static void delete(void* f, void* h)
+	internal unsafe static void delete(void* p, void* h)
 	{
 	}
 
@@ -2559,7 +2559,7 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal unsafe static void IteratorAdopt(std._Iterator_base0* f, void* h)
+	internal unsafe static void IteratorAdopt(std._Iterator_base0* p, void* h)
 	{
 	}
 
@@ -2595,17 +2595,17 @@ internal partial class Module1
 		return (char*)memmove(_First1, _First2, _Count << 1);
 	}
 
-	internal unsafe static uint StringSize(std.av* f)
+	internal unsafe static uint StringSize(std.WideString* p)
 	{
-		return (uint)(*(int*)((IntPtr)f + 16));
+		return (uint)(*(int*)((IntPtr)p + 16));
 	}
 
-	internal unsafe static void RuntimeErrorDestruct(std.runtime_error* f)
+	internal unsafe static void RuntimeErrorDestruct(std.runtime_error* p)
 	{
-		ExceptionDestruct((std.exception*)f);
+		ExceptionDestruct((std.exception*)p);
 	}
 
-	internal unsafe static ex* UgrDataConstruct(ex* f, UgrCalcData input)
+	internal unsafe static UgrCalcDataHandle* UgrDataConstruct(UgrCalcDataHandle* p, UgrCalcData input)
 	{
 		try
 		{
@@ -2613,23 +2613,23 @@ internal partial class Module1
 			// that struct's layout. fDeleteOld is false because the block is freshly allocated and
 			// holds nothing to release.
 			IntPtr intPtr = Marshal.AllocHGlobal(52);
-			*(IntPtr*)f = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)f, false);
+			*(IntPtr*)p = intPtr;
+			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
 		}
 		catch (Exception)
 		{
 			throw;
 		}
-		return f;
+		return p;
 	}
 
-	internal unsafe static void UgrDataDestruct(ex* f)
+	internal unsafe static void UgrDataDestruct(UgrCalcDataHandle* p)
 	{
 		try
 		{
 			// Frees the block allocated by UgrDataConstruct. Destructing the same wrapper twice
 			// would free it twice.
-			Marshal.FreeHGlobal(*(IntPtr*)f);
+			Marshal.FreeHGlobal(*(IntPtr*)p);
 		}
 		catch (Exception)
 		{
@@ -2637,14 +2637,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static UgrCalcData UgrDataGet(ex* f)
+	internal unsafe static UgrCalcData UgrDataGet(UgrCalcDataHandle* p)
 	{
 		UgrCalcData result;
 		try
 		{
 			// Reads the structure back from unmanaged memory as a new boxed copy, so changing the
 			// result does not write back to native memory.
-			result = (UgrCalcData)Marshal.PtrToStructure(*(IntPtr*)f, typeof(UgrCalcData));
+			result = (UgrCalcData)Marshal.PtrToStructure(*(IntPtr*)p, typeof(UgrCalcData));
 		}
 		catch (Exception)
 		{
@@ -2653,32 +2653,32 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int GetSymmetry(ey* f, Graphs.LDTSymmetry* pVal)
+	internal unsafe static int GetSymmetry(LightDistributionAdapter* p, Graphs.LDTSymmetry* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*(int*)pVal = Convert.ToInt32(basicLightDistribution.Symmetry);
 		return 0;
 	}
 
-	internal unsafe static int GetIsAbsolutePhotometry(ey* f, bool* bVal)
+	internal unsafe static int GetIsAbsolutePhotometry(LightDistributionAdapter* p, bool* bVal)
 	{
-		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*bVal = basicLightDistribution.IsAbsolutePhotometry;
 		return 0;
 	}
 
-	internal unsafe static int GetTotalFlux(ey* f, double* pVal)
+	internal unsafe static int GetTotalFlux(LightDistributionAdapter* p, double* pVal)
 	{
-		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicLightDistribution.TotalFlux;
 		return 0;
 	}
 
-	internal unsafe static int GetCPlanes(ey* f, int* pnPlanes, float** ppPlanes)
+	internal unsafe static int GetCPlanes(LightDistributionAdapter* p, int* pnPlanes, float** ppPlanes)
 	{
 		if (pnPlanes == null)
 		{
@@ -2688,7 +2688,7 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		float[] cPlanes = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)))).CPlanes;
+		float[] cPlanes = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).CPlanes;
 		uint num = (uint)cPlanes.Length;
 		uint num2;
 		if (num <= 1073741823u)
@@ -2706,7 +2706,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetGAngles(ey* f, int* pnAngles, float** ppAngles)
+	internal unsafe static int GetGAngles(LightDistributionAdapter* p, int* pnAngles, float** ppAngles)
 	{
 		if (pnAngles == null)
 		{
@@ -2716,7 +2716,7 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		float[] gAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)))).GAngles;
+		float[] gAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).GAngles;
 		uint num = (uint)gAngles.Length;
 		uint num2;
 		if (num <= 1073741823u)
@@ -2734,7 +2734,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetIntensityValues(ey* f, int* pnCPlanes, int* pnGAngles, float** ppValues)
+	internal unsafe static int GetIntensityValues(LightDistributionAdapter* p, int* pnCPlanes, int* pnGAngles, float** ppValues)
 	{
 		if (pnCPlanes == null)
 		{
@@ -2748,11 +2748,11 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		IBasicLightDistribution obj = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution obj = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnCPlanes = obj.CPlanes.Length;
-		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnGAngles = obj2.GAngles.Length;
-		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)))).IValues;
+		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).IValues;
 		uint num = (uint)(*pnCPlanes * *pnGAngles);
 		uint num2;
 		if (num <= 1073741823u)
@@ -2770,32 +2770,32 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetSymmetry(ez* f, Graphs.LDTSymmetry* pVal)
+	internal unsafe static int GetSymmetry(PhotometricLightDistributionAdapter* p, Graphs.LDTSymmetry* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*(int*)pVal = Convert.ToInt32(basicLightDistribution.Symmetry);
 		return 0;
 	}
 
-	internal unsafe static int GetIsAbsolutePhotometry(ez* f, bool* bVal)
+	internal unsafe static int GetIsAbsolutePhotometry(PhotometricLightDistributionAdapter* p, bool* bVal)
 	{
-		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*bVal = basicLightDistribution.IsAbsolutePhotometry;
 		return 0;
 	}
 
-	internal unsafe static int GetTotalFlux(ez* f, double* pVal)
+	internal unsafe static int GetTotalFlux(PhotometricLightDistributionAdapter* p, double* pVal)
 	{
-		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicLightDistribution.TotalFlux;
 		return 0;
 	}
 
-	internal unsafe static int GetCPlanes(ez* f, int* pnPlanes, float** ppPlanes)
+	internal unsafe static int GetCPlanes(PhotometricLightDistributionAdapter* p, int* pnPlanes, float** ppPlanes)
 	{
 		if (pnPlanes == null)
 		{
@@ -2805,7 +2805,7 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		float[] cPlanes = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)))).CPlanes;
+		float[] cPlanes = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).CPlanes;
 		uint num = (uint)cPlanes.Length;
 		uint num2;
 		if (num <= 1073741823u)
@@ -2823,7 +2823,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetGAngles(ez* f, int* pnAngles, float** ppAngles)
+	internal unsafe static int GetGAngles(PhotometricLightDistributionAdapter* p, int* pnAngles, float** ppAngles)
 	{
 		if (pnAngles == null)
 		{
@@ -2833,7 +2833,7 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		float[] gAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)))).GAngles;
+		float[] gAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).GAngles;
 		uint num = (uint)gAngles.Length;
 		uint num2;
 		if (num <= 1073741823u)
@@ -2851,7 +2851,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetIntensityValues(ez* f, int* pnCPlanes, int* pnGAngles, float** ppValues)
+	internal unsafe static int GetIntensityValues(PhotometricLightDistributionAdapter* p, int* pnCPlanes, int* pnGAngles, float** ppValues)
 	{
 		if (pnCPlanes == null)
 		{
@@ -2865,11 +2865,11 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		IBasicLightDistribution obj = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution obj = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnCPlanes = obj.CPlanes.Length;
-		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnGAngles = obj2.GAngles.Length;
-		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)))).IValues;
+		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).IValues;
 		uint num = (uint)(*pnCPlanes * *pnGAngles);
 		uint num2;
 		if (num <= 1073741823u)
@@ -2887,68 +2887,68 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetLumLength(fa* f, double* pVal)
+	internal unsafe static int GetLumLength(PhotometricDataAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumLength;
 		return 0;
 	}
 
-	internal unsafe static int GetLumWidth(fa* f, double* pVal)
+	internal unsafe static int GetLumWidth(PhotometricDataAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumWidth;
 		return 0;
 	}
 
-	internal unsafe static int GetLumHeightC0(fa* f, double* pVal)
+	internal unsafe static int GetLumHeightC0(PhotometricDataAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumHeightC0;
 		return 0;
 	}
 
-	internal unsafe static int GetLumHeightC90(fa* f, double* pVal)
+	internal unsafe static int GetLumHeightC90(PhotometricDataAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumHeightC90;
 		return 0;
 	}
 
-	internal unsafe static int GetLumHeightC180(fa* f, double* pVal)
+	internal unsafe static int GetLumHeightC180(PhotometricDataAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumHeightC180;
 		return 0;
 	}
 
-	internal unsafe static int GetLumHeightC270(fa* f, double* pVal)
+	internal unsafe static int GetLumHeightC270(PhotometricDataAdapter* p, double* pVal)
 	{
 		if (pVal == null)
 		{
 			return -2147467261;
 		}
-		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)f + 4)));
+		IBasicPhotometricData basicPhotometricData = (IBasicPhotometricData)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pVal = basicPhotometricData.LumHeightC270;
 		return 0;
 	}
@@ -2959,7 +2959,7 @@ internal partial class Module1
 		Marshal.Copy(input, 0, destination, input.Length);
 	}
 
-	internal unsafe static ff* PolarSettingsConstruct(ff* f, PolarLdcSettings input)
+	internal unsafe static PolarLdcSettingsHandle* PolarSettingsConstruct(PolarLdcSettingsHandle* p, PolarLdcSettings input)
 	{
 		try
 		{
@@ -2967,21 +2967,21 @@ internal partial class Module1
 			// cone, luminance and UGR settings structs. Each must match its managed definition or
 			// StructureToPtr writes past the block.
 			IntPtr intPtr = Marshal.AllocHGlobal(224);
-			*(IntPtr*)f = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)f, false);
+			*(IntPtr*)p = intPtr;
+			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
 		}
 		catch (Exception)
 		{
 			throw;
 		}
-		return f;
+		return p;
 	}
 
-	internal unsafe static void PolarSettingsDestruct(ff* f)
+	internal unsafe static void PolarSettingsDestruct(PolarLdcSettingsHandle* p)
 	{
 		try
 		{
-			Marshal.FreeHGlobal(*(IntPtr*)f);
+			Marshal.FreeHGlobal(*(IntPtr*)p);
 		}
 		catch (Exception)
 		{
@@ -2989,26 +2989,26 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static fg* CartesianSettingsConstruct(fg* f, CartLdcSettings input)
+	internal unsafe static CartLdcSettingsHandle* CartesianSettingsConstruct(CartLdcSettingsHandle* p, CartLdcSettings input)
 	{
 		try
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(200);
-			*(IntPtr*)f = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)f, false);
+			*(IntPtr*)p = intPtr;
+			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
 		}
 		catch (Exception)
 		{
 			throw;
 		}
-		return f;
+		return p;
 	}
 
-	internal unsafe static void CartesianSettingsDestruct(fg* f)
+	internal unsafe static void CartesianSettingsDestruct(CartLdcSettingsHandle* p)
 	{
 		try
 		{
-			Marshal.FreeHGlobal(*(IntPtr*)f);
+			Marshal.FreeHGlobal(*(IntPtr*)p);
 		}
 		catch (Exception)
 		{
@@ -3016,26 +3016,26 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static fh* ConeSettingsConstruct(fh* f, ConeDiagSettings input)
+	internal unsafe static ConeDiagSettingsHandle* ConeSettingsConstruct(ConeDiagSettingsHandle* p, ConeDiagSettings input)
 	{
 		try
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(100);
-			*(IntPtr*)f = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)f, false);
+			*(IntPtr*)p = intPtr;
+			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
 		}
 		catch (Exception)
 		{
 			throw;
 		}
-		return f;
+		return p;
 	}
 
-	internal unsafe static void ConeSettingsDestruct(fh* f)
+	internal unsafe static void ConeSettingsDestruct(ConeDiagSettingsHandle* p)
 	{
 		try
 		{
-			Marshal.FreeHGlobal(*(IntPtr*)f);
+			Marshal.FreeHGlobal(*(IntPtr*)p);
 		}
 		catch (Exception)
 		{
@@ -3043,26 +3043,26 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static fi* LuminanceSettingsConstruct(fi* f, LuminanceDiagSettings input)
+	internal unsafe static LuminanceDiagSettingsHandle* LuminanceSettingsConstruct(LuminanceDiagSettingsHandle* p, LuminanceDiagSettings input)
 	{
 		try
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(168);
-			*(IntPtr*)f = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)f, false);
+			*(IntPtr*)p = intPtr;
+			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
 		}
 		catch (Exception)
 		{
 			throw;
 		}
-		return f;
+		return p;
 	}
 
-	internal unsafe static void LuminanceSettingsDestruct(fi* f)
+	internal unsafe static void LuminanceSettingsDestruct(LuminanceDiagSettingsHandle* p)
 	{
 		try
 		{
-			Marshal.FreeHGlobal(*(IntPtr*)f);
+			Marshal.FreeHGlobal(*(IntPtr*)p);
 		}
 		catch (Exception)
 		{
@@ -3070,26 +3070,26 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static fj* UgrSettingsConstruct(fj* f, UgrDiagSettings input)
+	internal unsafe static UgrDiagSettingsHandle* UgrSettingsConstruct(UgrDiagSettingsHandle* p, UgrDiagSettings input)
 	{
 		try
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(104);
-			*(IntPtr*)f = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)f, false);
+			*(IntPtr*)p = intPtr;
+			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
 		}
 		catch (Exception)
 		{
 			throw;
 		}
-		return f;
+		return p;
 	}
 
-	internal unsafe static void UgrSettingsDestruct(fj* f)
+	internal unsafe static void UgrSettingsDestruct(UgrDiagSettingsHandle* p)
 	{
 		try
 		{
-			Marshal.FreeHGlobal(*(IntPtr*)f);
+			Marshal.FreeHGlobal(*(IntPtr*)p);
 		}
 		catch (Exception)
 		{
@@ -3106,175 +3106,175 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std._Exception_ptr* ExceptionPtrAssign(std._Exception_ptr* f, std._Exception_ptr* _Rhs)
+	internal unsafe static std._Exception_ptr* ExceptionPtrAssign(std._Exception_ptr* p, std._Exception_ptr* _Rhs)
 	{
-		__ExceptionPtrCopy(f, _Rhs);
+		__ExceptionPtrCopy(p, _Rhs);
 		// The copy goes through the runtime helper so the reference count of the shared exception
 		// is handled there.
-		return f;
+		return p;
 	}
 
-	internal unsafe static void IteratorAdopt(std._Iterator_base12* f, std._Container_base12* _Parent)
+	internal unsafe static void IteratorAdopt(std._Iterator_base12* p, std._Container_base12* _Parent)
 	{
 		// Only a non-null parent is recorded. Otherwise the iterator keeps its previous link.
 		if (_Parent != null)
 		{
-			*(int*)f = *(int*)_Parent;
+			*(int*)p = *(int*)_Parent;
 		}
 	}
 
 	[SpecialName]
-	internal unsafe static std.ga* PhotometryValueAssign(std.ga* f, std.ga* h)
+	internal unsafe static std.ga* PhotometryValueAssign(std.ga* p, std.ga* h)
 	{
-		return f;
+		return p;
 	}
 
-	internal unsafe static void* UtilizationDeletingDestruct(Calc.UtilizationCalc* f, uint h)
+	internal unsafe static void* UtilizationDeletingDestruct(Calc.UtilizationCalc* p, uint h)
 	{
-		UtilizationDestruct(f);
+		UtilizationDestruct(p);
 		// The same deleting-destructor rule: the calculation is always destroyed, and it is freed
 		// only when bit 0 of h is set.
 		if ((h & 1) != 0)
 		{
-			delete(f);
+			delete(p);
 		}
-		return f;
+		return p;
 	}
 
-	internal unsafe static std.go* PhotometryVectorConstruct(std.go* f, uint _Count)
+	internal unsafe static std.PhotometryVector* PhotometryVectorConstruct(std.PhotometryVector* p, uint _Count)
 	{
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
-		// The vector starts with all three pointers null before adq fills in _Count entries. If
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
+		// The vector starts with all three pointers null before PhotometryVectorResize fills in _Count entries. If
 		// that throws, the destructor still sees a consistent empty vector.
-		adq(f, _Count);
-		return f;
+		PhotometryVectorResize(p, _Count);
+		return p;
 	}
 
-	internal unsafe static void PhotometryVectorDestruct(std.go* f)
+	internal unsafe static void PhotometryVectorDestruct(std.PhotometryVector* p)
 	{
-		if (*(int*)f != 0)
+		if (*(int*)p != 0)
 		{
-			OrphanAllIterators((std._Container_base0*)f);
-			delete(*(void**)f);
+			OrphanAllIterators((std._Container_base0*)p);
+			delete(*(void**)p);
 		}
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
 	}
 
-	internal unsafe static std.gp* PhotometryVectorBegin(std.go* f, std.gp* h)
+	internal unsafe static std.PhotometryMutableIterator* PhotometryVectorBegin(std.PhotometryVector* p, std.PhotometryMutableIterator* h)
 	{
-		*(int*)h = *(int*)f;
+		*(int*)h = *(int*)p;
 		return h;
 	}
 
-	internal unsafe static std.gp* PhotometryVectorEnd(std.go* f, std.gp* h)
+	internal unsafe static std.PhotometryMutableIterator* PhotometryVectorEnd(std.PhotometryVector* p, std.PhotometryMutableIterator* h)
 	{
-		*(int*)h = *(int*)((IntPtr)f + 4);
+		*(int*)h = *(int*)((IntPtr)p + 4);
 		return h;
 	}
 
-	internal unsafe static Calc.PhotometryData* PhotometryIteratorDereference(std.gn* f)
+	internal unsafe static Calc.PhotometryData* PhotometryIteratorDereference(std.PhotometryIterator* p)
 	{
-		return *(Calc.PhotometryData**)f;
+		return *(Calc.PhotometryData**)p;
 	}
 
-	internal unsafe static std.gn* PhotometryIteratorIncrement(std.gn* f)
+	internal unsafe static std.PhotometryIterator* PhotometryIteratorIncrement(std.PhotometryIterator* p)
 	{
-		*(int*)f = *(int*)f + 48;
-		return f;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool PhotometryIteratorNotEqual(std.gn* f, std.gn* _Right)
-	{
-		return *(int*)f != *(int*)_Right;
+		*(int*)p = *(int*)p + 48;
+		return p;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool PhotometryVectorContains(std.go* f, Calc.PhotometryData* _Ptr)
+	internal unsafe static bool PhotometryIteratorNotEqual(std.PhotometryIterator* p, std.PhotometryIterator* _Right)
 	{
-		return _Ptr < *(Calc.PhotometryData**)((IntPtr)f + 4) && *(Calc.PhotometryData**)f <= _Ptr;
+		return *(int*)p != *(int*)_Right;
 	}
 
-	internal unsafe static void PhotometryVectorTidy(std.go* f)
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool PhotometryVectorContains(std.PhotometryVector* p, Calc.PhotometryData* _Ptr)
 	{
-		if (*(int*)f != 0)
+		return _Ptr < *(Calc.PhotometryData**)((IntPtr)p + 4) && *(Calc.PhotometryData**)p <= _Ptr;
+	}
+
+	internal unsafe static void PhotometryVectorTidy(std.PhotometryVector* p)
+	{
+		if (*(int*)p != 0)
 		{
-			OrphanAllIterators((std._Container_base0*)f);
-			delete(*(void**)f);
+			OrphanAllIterators((std._Container_base0*)p);
+			delete(*(void**)p);
 		}
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
 	}
 
-	internal unsafe static void PhotometryVectorOrphanRange(std.go* f, Calc.PhotometryData* h, Calc.PhotometryData* r)
+	internal unsafe static void PhotometryVectorOrphanRange(std.PhotometryVector* p, Calc.PhotometryData* h, Calc.PhotometryData* r)
 	{
 	}
 
-	internal unsafe static std.gs* PhotometryValConstruct(std.gs* f, std.gq* _Al)
+	internal unsafe static std.PhotometryVal* PhotometryValConstruct(std.PhotometryVal* p, std.PhotometryAllocator* _Al)
 	{
-		*(int*)f = 0;
-		*(int*)((IntPtr)f + 4) = 0;
-		*(int*)((IntPtr)f + 8) = 0;
-		return f;
+		*(int*)p = 0;
+		*(int*)((IntPtr)p + 4) = 0;
+		*(int*)((IntPtr)p + 8) = 0;
+		return p;
 	}
 
-	internal unsafe static void PhotometryValDestruct(std.gs* f)
+	internal unsafe static void PhotometryValDestruct(std.PhotometryVal* p)
 	{
 	}
 
-	internal unsafe static std.gq* PhotometryAllocatorConstruct(std.gq* f)
+	internal unsafe static std.PhotometryAllocator* PhotometryAllocatorConstruct(std.PhotometryAllocator* p)
 	{
-		return f;
+		return p;
 	}
 
 	[SpecialName]
-	internal unsafe static std.gq* PhotometryAllocatorAssign(std.gq* f, std.gq* h)
+	internal unsafe static std.PhotometryAllocator* PhotometryAllocatorAssign(std.PhotometryAllocator* p, std.PhotometryAllocator* h)
 	{
-		return f;
+		return p;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool PhotometryIteratorEqual(std.gn* f, std.gn* _Right)
+	internal unsafe static bool PhotometryIteratorEqual(std.PhotometryIterator* p, std.PhotometryIterator* _Right)
 	{
-		return *(int*)f == *(int*)_Right;
+		return *(int*)p == *(int*)_Right;
 	}
 
-	internal unsafe static std.gp* PhotometryMutableIteratorConstruct(std.gp* f, Calc.PhotometryData* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.PhotometryMutableIterator* PhotometryMutableIteratorConstruct(std.PhotometryMutableIterator* p, Calc.PhotometryData* _Parg, std._Container_base0* _Pvector)
 	{
-		*(Calc.PhotometryData**)f = _Parg;
-		return f;
+		*(Calc.PhotometryData**)p = _Parg;
+		return p;
 	}
 
-	internal unsafe static uint PhotometryVectorCapacity(std.go* f)
+	internal unsafe static uint PhotometryVectorCapacity(std.PhotometryVector* p)
 	{
-		return (uint)((*(int*)((IntPtr)f + 8) - *(int*)f) / 48);
+		return (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) / 48);
 	}
 
-	internal unsafe static uint PhotometryVectorSize(std.go* f)
+	internal unsafe static uint PhotometryVectorSize(std.PhotometryVector* p)
 	{
-		return (uint)((*(int*)((IntPtr)f + 4) - *(int*)f) / 48);
+		return (uint)((*(int*)((IntPtr)p + 4) - *(int*)p) / 48);
 	}
 
-	internal unsafe static uint PhotometryVectorMaxSize(std.go* f)
+	internal unsafe static uint PhotometryVectorMaxSize(std.PhotometryVector* p)
 	{
 		// 89478485 is 0xFFFFFFFF / 48, because photometry entries are 48 bytes.
 		return 89478485u;
 	}
 
-	internal unsafe static void PhotometryVectorDestroyRange(std.go* f, Calc.PhotometryData* _First, Calc.PhotometryData* _Last)
+	internal unsafe static void PhotometryVectorDestroyRange(std.PhotometryVector* p, Calc.PhotometryData* _First, Calc.PhotometryData* _Last)
 	{
 	}
 
-	internal unsafe static uint PhotometryVectorGrowTo(std.go* f, uint _Count)
+	internal unsafe static uint PhotometryVectorGrowTo(std.PhotometryVector* p, uint _Count)
 	{
 		// The same rule as the other vectors: grow by half the capacity, fall back to the
 		// requested count on overflow, and never return less than that count.
-		uint num = (uint)((*(int*)((IntPtr)f + 8) - *(int*)f) / 48);
+		uint num = (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) / 48);
 		uint num2 = num >> 1;
 		uint result;
 		if (89478485u - num2 < num)
@@ -3293,41 +3293,41 @@ internal partial class Module1
 		return num3;
 	}
 
-	internal unsafe static void PhotometryAllocatorDeallocate(std.gq* f, Calc.PhotometryData* _Ptr, uint __unnamed001)
+	internal unsafe static void PhotometryAllocatorDeallocate(std.PhotometryAllocator* p, Calc.PhotometryData* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal unsafe static std.gn* PhotometryIteratorConstruct(std.gn* f, Calc.PhotometryData* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.PhotometryIterator* PhotometryIteratorConstruct(std.PhotometryIterator* p, Calc.PhotometryData* _Parg, std._Container_base0* _Pvector)
 	{
-		*(Calc.PhotometryData**)f = _Parg;
-		return f;
+		*(Calc.PhotometryData**)p = _Parg;
+		return p;
 	}
 
-	internal unsafe static void PhotometryIteratorCompat(std.gn* f, std.gn* h)
+	internal unsafe static void PhotometryIteratorCompat(std.PhotometryIterator* p, std.PhotometryIterator* h)
 	{
 	}
 
-	internal unsafe static Calc.PhotometryData* PhotometryAllocatorAllocate(std.gq* f, uint _Count)
+	internal unsafe static Calc.PhotometryData* PhotometryAllocatorAllocate(std.PhotometryAllocator* p, uint _Count)
 	{
-		return aey(_Count, 0);
+		return AllocatePhotometryData(_Count, 0);
 	}
 
-	internal unsafe static uint PhotometryAllocatorMaxSize(std.gq* f)
+	internal unsafe static uint PhotometryAllocatorMaxSize(std.PhotometryAllocator* p)
 	{
 		return 89478485u;
 	}
 
-	internal unsafe static std.gp* PhotometryMutableIteratorAdvance(std.gp* f, int _Off)
+	internal unsafe static std.PhotometryMutableIterator* PhotometryMutableIteratorAdvance(std.PhotometryMutableIterator* p, int _Off)
 	{
-		*(int*)f = *(int*)f + _Off * 48;
-		return f;
+		*(int*)p = *(int*)p + _Off * 48;
+		return p;
 	}
 
-	internal unsafe static std.gn* PhotometryIteratorAdvance(std.gn* f, int _Off)
+	internal unsafe static std.PhotometryIterator* PhotometryIteratorAdvance(std.PhotometryIterator* p, int _Off)
 	{
-		*(int*)f = *(int*)f + _Off * 48;
-		return f;
+		*(int*)p = *(int*)p + _Off * 48;
+		return p;
 	}
 
 	internal unsafe static Calc.PhotometryData* PhotometryMove(Calc.PhotometryData* _Val)
@@ -3335,19 +3335,19 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void PhotometryUninitializedFill(Calc.PhotometryData* _First, uint _Count, Calc.PhotometryData* _Pval, std.gq* _Al)
+	internal unsafe static void PhotometryUninitializedFill(Calc.PhotometryData* _First, uint _Count, Calc.PhotometryData* _Pval, std.PhotometryAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Iter = default(std._Nonscalar_ptr_iterator_tag);
-		aff(_First, _Count, _Pval, _Al, 0, _Iter);
+		PhotometryUninitializedFill(_First, _Count, _Pval, _Al, 0, _Iter);
 	}
 
-	internal unsafe static Calc.PhotometryData* PhotometryUninitializedMove(std.go* f, Calc.PhotometryData* _First, Calc.PhotometryData* _Last, Calc.PhotometryData* _Ptr)
+	internal unsafe static Calc.PhotometryData* PhotometryUninitializedMove(std.PhotometryVector* p, Calc.PhotometryData* _First, Calc.PhotometryData* _Last, Calc.PhotometryData* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Iter = default(std._Nonscalar_ptr_iterator_tag);
-		return afk(_First, _Last, _Ptr, (std.gq*)((IntPtr)f + 12), 0, _Iter);
+		return PhotometryUninitializedCopy(_First, _Last, _Ptr, (std.PhotometryAllocator*)((IntPtr)p + 12), 0, _Iter);
 	}
 
-	internal unsafe static void PhotometryDestroyRange(Calc.PhotometryData* _First, Calc.PhotometryData* _Last, std.gq* _Al)
+	internal unsafe static void PhotometryDestroyRange(Calc.PhotometryData* _First, Calc.PhotometryData* _Last, std.PhotometryAllocator* _Al)
 	{
 	}
 
@@ -3361,28 +3361,28 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static Calc.PhotometryData* PhotometryPointerCategory(Calc.PhotometryData* f)
+	internal unsafe static Calc.PhotometryData* PhotometryPointerCategory(Calc.PhotometryData* p)
 	{
 		return null;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag PhotometryIteratorCategory(Calc.PhotometryData* f, Calc.PhotometryData* h)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag PhotometryIteratorCategory(Calc.PhotometryData* p, Calc.PhotometryData* h)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static Calc.PhotometryData* PhotometryUninitializedCopy(Calc.PhotometryData* _First, Calc.PhotometryData* _Last, Calc.PhotometryData* _Dest, std.gq* _Al)
+	internal unsafe static Calc.PhotometryData* PhotometryUninitializedCopy(Calc.PhotometryData* _First, Calc.PhotometryData* _Last, Calc.PhotometryData* _Dest, std.PhotometryAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Iter = default(std._Nonscalar_ptr_iterator_tag);
-		return afk(_First, _Last, _Dest, _Al, 0, _Iter);
+		return PhotometryUninitializedCopy(_First, _Last, _Dest, _Al, 0, _Iter);
 	}
 
-	internal unsafe static void PhotometryDestroyRange(Calc.PhotometryData* _First, Calc.PhotometryData* _Last, std.gq* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void PhotometryDestroyRange(Calc.PhotometryData* _First, Calc.PhotometryData* _Last, std.PhotometryAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
-	internal unsafe static void PhotometryDestroy(std.gq* _Alval, Calc.PhotometryData* _Pdest)
+	internal unsafe static void PhotometryDestroy(std.PhotometryAllocator* _Alval, Calc.PhotometryData* _Pdest)
 	{
 	}
 
@@ -3391,7 +3391,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void PhotometryAllocatorDestroy(std.gq* f, Calc.PhotometryData* _Ptr)
+	internal unsafe static void PhotometryAllocatorDestroy(std.PhotometryAllocator* p, Calc.PhotometryData* _Ptr)
 	{
 	}
 
@@ -3488,11 +3488,11 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInitializationNeeded()
 	{
-		if (agb() && !op)
+		if (HasPerProcess() && !InitializedPerProcess)
 		{
 			return true;
 		}
-		if (agc() && !os && (int)__native_startup_state == 0)
+		if (HasNative() && !InitializedNative && (int)__native_startup_state == 0)
 		{
 			return true;
 		}
@@ -3502,7 +3502,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsModuleLoaded()
 	{
-		return oq;
+		return Entered;
 	}
 
 	internal static void InitializeModuleInitialized()
@@ -3541,19 +3541,19 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* f)
+	internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* p)
 	{
 		// The handle's message is updated before each start-up stage, so a failure reports the
 		// stage that was running.
-		HandleSetString((gw*)f, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		agf();
+		HandleSetString((MessageHandle*)p, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		_InitializeDefaultAppDomain();
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* f)
+	internal unsafe static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* p)
 	{
-		HandleSetString((gw*)f, "The C++ module failed to load during registration for the unload events.\n");
+		HandleSetString((MessageHandle*)p, "The C++ module failed to load during registration for the unload events.\n");
 		// DomainUnload is registered so the per-domain exit list runs when this app domain
 		// unloads.
 		EventHandler handler = new EventHandler(DomainUnload);
@@ -3569,17 +3569,18 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int UninitializeDefaultDomain(void* cookie)
 	{
-		// The process-wide exit list runs first. The startup state is reset to 0 only when pb
-		// shows the native runtime was started, so a later load starts it again.
+		// The process-wide exit list runs first. The startup state is reset to 0 only when
+		// InitializedNativeFromCCTOR shows the native runtime was started, so a later load starts
+		// it again.
 		_exit_callback();
-		op = false;
-		if (pb)
+		InitializedPerProcess = false;
+		if (InitializedNativeFromCCTOR)
 		{
 			_cexit();
 			__native_startup_state = (__enative_startup_state)0;
-			pb = false;
+			InitializedNativeFromCCTOR = false;
 		}
-		os = false;
+		InitializedNative = false;
 		return 0;
 	}
 
@@ -3593,12 +3594,12 @@ internal partial class Module1
 		if (moduleInitialized != 0 && Interlocked.Exchange(ref moduleUninitialized, 1) == 0)
 		{
 			// The counter is decremented before the exit callbacks run. The domain that brings it
-			// to zero runs agw after its own callbacks.
-			bool num = Interlocked.Decrement(ref ot) == 0;
+			// to zero runs UninitializeProcess after its own callbacks.
+			bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
 			_app_exit_callback();
-			if (num)
+			if (lastDomain)
 			{
-				agw();
+				UninitializeProcess();
 			}
 		}
 	}
@@ -3606,17 +3607,17 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void CleanupAfterLoadFailure(CrtImplementationDetails.LanguageSupport* f, Exception innerException)
+	internal unsafe static void CleanupAfterLoadFailure(CrtImplementationDetails.LanguageSupport* p, Exception innerException)
 	{
 		try
 		{
 			// Undoes the domain count taken by LanguageSupportInitialize. If this cleanup itself
 			// throws, both exceptions are reported together.
-			bool num = Interlocked.Decrement(ref ot) == 0;
+			bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
 			UninitializeAppDomain();
-			if (num)
+			if (lastDomain)
 			{
-				agw();
+				UninitializeProcess();
 			}
 		}
 		catch (Exception nestedException)
@@ -3630,28 +3631,28 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* f)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* p)
 	{
-		HandleConstruct((gw*)f);
-		return f;
+		HandleConstruct((MessageHandle*)p);
+		return p;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* f)
+	internal unsafe static void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* p)
 	{
-		HandleDestruct((gw*)f);
+		HandleDestruct((MessageHandle*)p);
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* f)
+	internal unsafe static void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* p)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			HandleSetString((gw*)f, "The C++ module failed to load.\n");
+			HandleSetString((MessageHandle*)p, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -3661,66 +3662,66 @@ internal partial class Module1
 				// The increment sits in the finally block of a constrained region so a thread
 				// abort cannot split it from setting flag. The cleanup below then decrements only
 				// if this increment happened.
-				Interlocked.Increment(ref ot);
+				Interlocked.Increment(ref DomainCount);
 				flag = true;
 			}
-			agt(f);
+			_Initialize(p);
 		}
 		catch (Exception innerException)
 		{
 			if (flag)
 			{
-				CleanupAfterLoadFailure(f, innerException);
+				CleanupAfterLoadFailure(p, innerException);
 			}
 			// Every failure becomes a ModuleLoadException carrying the message of the stage that
 			// failed.
-			throw new CrtImplementationDetails.ModuleLoadException(HandleGetString((gw*)f), innerException);
+			throw new CrtImplementationDetails.ModuleLoadException(HandleGetString((MessageHandle*)p), innerException);
 		}
 		catch
 		{
 			if (flag)
 			{
-				CleanupAfterLoadFailure(f, null);
+				CleanupAfterLoadFailure(p, null);
 			}
-			throw new CrtImplementationDetails.ModuleLoadException(HandleGetString((gw*)f), (Exception)null);
+			throw new CrtImplementationDetails.ModuleLoadException(HandleGetString((MessageHandle*)p), null);
 		}
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static gw* HandleConstruct(gw* f)
+	internal unsafe static MessageHandle* HandleConstruct(MessageHandle* p)
 	{
 		// The handle starts with a null target. HandleSetString later replaces that target with
 		// the current stage message, and HandleDestruct must free the handle.
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
-		*(void**)f = intPtr.ToPointer();
-		return f;
+		*(void**)p = intPtr.ToPointer();
+		return p;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void HandleDestruct(gw* f)
+	internal unsafe static void HandleDestruct(MessageHandle* p)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)f);
+		IntPtr intPtr = new IntPtr(*(int*)p);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
-		*(int*)f = 0;
+		*(int*)p = 0;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static gw* HandleSetString(gw* f, string t)
+	internal unsafe static MessageHandle* HandleSetString(MessageHandle* p, string t)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)f);
+		IntPtr intPtr = new IntPtr(*(int*)p);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = t;
-		return f;
+		return p;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string HandleGetString(gw* f)
+	internal unsafe static string HandleGetString(MessageHandle* p)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)f);
+		IntPtr intPtr = new IntPtr(*(int*)p);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		return (string)gCHandle.Target;
 	}
@@ -3743,7 +3744,7 @@ internal partial class Module1
 	internal unsafe static void SetLockObject(object value)
 	{
 		lockHandle = null;
-		ahj(value);
+		StoreLockObject(value);
 	}
 
 	[DebuggerStepThrough]
@@ -3751,7 +3752,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		return ahk() != null;
+		return LoadLockObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -3763,7 +3764,7 @@ internal partial class Module1
 		if (!IsLockInitialized())
 		{
 			lockHandle = null;
-			ahj(new object());
+			StoreLockObject(new object());
 			lockCount = 0;
 		}
 		lockCount++;
@@ -3774,11 +3775,11 @@ internal partial class Module1
 	internal static void ReleaseLockReference()
 	{
 		lockCount--;
-		// When the last reference is released, ahl runs; AddLockReference and ReleaseLockReference
-		// must be called in matching pairs.
+		// When the last reference is released, DestroyLockObject runs; AddLockReference and
+		// ReleaseLockReference must be called in matching pairs.
 		if (lockCount == 0)
 		{
-			ahl();
+			DestroyLockObject();
 		}
 	}
 
@@ -3786,14 +3787,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(ahk());
+		Monitor.Enter(LoadLockObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(ahk());
+		Monitor.Exit(LoadLockObject());
 	}
 
 	[DebuggerStepThrough]
@@ -3806,7 +3807,7 @@ internal partial class Module1
 		// skip the protected work.
 		if (IsLockInitialized())
 		{
-			Monitor.Enter(ahk());
+			Monitor.Enter(LoadLockObject());
 			result = true;
 		}
 		return result;
@@ -3820,7 +3821,7 @@ internal partial class Module1
 		bool result = false;
 		if (IsLockInitialized())
 		{
-			Monitor.Exit(ahk());
+			Monitor.Exit(LoadLockObject());
 			result = true;
 		}
 		return result;
@@ -3842,7 +3843,7 @@ internal partial class Module1
 		lockCount--;
 		if (lockCount == 0)
 		{
-			ahl();
+			DestroyLockObject();
 		}
 	}
 
@@ -3926,9 +3927,9 @@ internal partial class Module1
 			// 128 bytes holds 32 four-byte entries, which matches the size of 32 recorded with it.
 			// Begin and end start equal, so the list starts empty.
 			IntPtr buffer = Marshal.AllocHGlobal(128);
-			pg = (delegate*<void>*)EncodePointer(buffer.ToPointer());
-			ph = pg;
-			pf = 32u;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(buffer.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			num = 1;
 		}
 		return num;

@@ -1,33 +1,32 @@
 // Stand-in for the MSVC C++ runtime types that the interop layer (Module1 in 001_part and
 // 004_LuminaireDataTools) names. Module1 only ever handles them through pointers, so they are
-// opaque structs; the short names that are still unknown (std.ag, std.df, ...) are kept as they are.
+// opaque structs; the short names that are still unknown (std.bq, std.df, ...) are kept as they are.
 using System;
 
 namespace std
 {
-    public struct ag { }
-    public struct ah { }
-    public struct av { }
     public struct bq { }
-    public struct bs { }
-    public struct bw { }
-    public struct ce { }
-    public struct cf { }
-    public struct cg { }
-    public struct ci { }
-    public struct ck { }
-    public struct cl { }
-    public struct cm { }
     public struct df { }
     public struct ga { }
-    public struct gn { }
-    public struct go { }
-    public struct gp { }
-    public struct gq { }
-    public struct gs { }
+    public struct EquipmentAllocator { }
+    public struct EquipmentConstIterator { }
+    public struct EquipmentIterator { }
+    public struct EquipmentVal { }
+    public struct EquipmentVector { }
+    public struct FloatAllocator { }
+    public struct FloatConstIterator { }
+    public struct FloatIterator { }
     public struct FloatVal { }
+    public struct FloatVector { }
     public struct ListNode { }
     public struct NarrowString { }
+    public struct PhotometryAllocator { }
+    public struct PhotometryIterator { }
+    public struct PhotometryMutableIterator { }
+    public struct PhotometryVal { }
+    public struct PhotometryVector { }
+    public struct StringVal { }
+    public struct WideAllocator { }
     public struct WideString { }
     public struct exception { }
     public struct logic_error { }

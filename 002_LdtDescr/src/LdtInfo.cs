@@ -36,8 +36,8 @@ namespace LdtDescr
             FillColorCurves = Color.FromArgb(64, 255, 255, 000).ToArgb(),
             LineColorC0 = Color.Red.ToArgb(),
             LineColorC90 = Color.Blue.ToArgb(),
-            CoordSysColor = (-2894893),
-            FrameLineColor = (-16777216),
+            CoordSysColor = Color.LightGray.ToArgb(),
+            FrameLineColor = Color.Black.ToArgb(),
             LineTypeCurves = LineType.COLORED,
             FillCurves = true,
             ShowUnit = true,
@@ -55,8 +55,8 @@ namespace LdtDescr
             FillColorCurves = Color.FromArgb(64, 255, 255, 000).ToArgb(),
             LineColorC0 = Color.Red.ToArgb(),
             LineColorC90 = Color.Blue.ToArgb(),
-            CoordSysColor = (-2894893),
-            FrameLineColor = (-16777216),
+            CoordSysColor = Color.LightGray.ToArgb(),
+            FrameLineColor = Color.Black.ToArgb(),
             LineTypeCurves = LineType.COLORED,
             FillCurves = true,
             ShowUnit = true,
@@ -71,7 +71,7 @@ namespace LdtDescr
         public UgrDiagSettings UgrSettings = new UgrDiagSettings
         {
             BackgroundColor = Color.White.ToArgb(),
-            FrameLineColor = (-16777216),
+            FrameLineColor = Color.Black.ToArgb(),
             FileFormat = ImageFileFormat.Png,
             Axis = Resources.DiagAxis,
             Ceiling = Resources.DiagCeiling,
@@ -94,8 +94,8 @@ namespace LdtDescr
             FillColorCurves = Color.FromArgb(64, 255, 255, 000).ToArgb(),
             LineColorC0 = Color.Blue.ToArgb(),
             LineColorC90 = Color.Red.ToArgb(),
-            CoordSysColor = (-2894893),
-            FrameLineColor = (-16777216),
+            CoordSysColor = Color.LightGray.ToArgb(),
+            FrameLineColor = Color.Black.ToArgb(),
             LineTypeCurves = LineType.COLORED,
             FillCurves = true,
             ShowUnit = true,
@@ -490,24 +490,24 @@ namespace LdtDescr
                     begin = 1;
                     end = NumOfCPlanes;
                     break;
-                case 1: //symmetry to C0 - C180
+                case 1: //rotational symmetry
                     // Only a single plane is stored, whatever NumOfCPlanes says.
                     begin = 1;
                     end = 1;
                     break;
-                case 2: //symmetry C90 - C270
+                case 2: //symmetry to C0 - C180
                     begin = 1;
                     // Half the planes plus one. With 24 planes, end = 13, so 13 planes are read.
                     end = NumOfCPlanes / 2 + 1; 
                     break;
-                case 3: //symmetry to the bisectors between the C axes.
+                case 3: //symmetry to C90 - C270
                     // With 24 planes, begin = 3 × 24 / 4 + 1 = 19 and end = 19 + 12 = 31, so again
                     // 13 planes are read. Only the count matters here because the values are read
                     // sequentially; the plane numbers are not used afterwards.
                     begin = 3 * NumOfCPlanes / 4 + 1; 
                     end = begin + NumOfCPlanes / 2; 
                     break;
-                case 4: //rotational symmetry
+                case 4: //symmetry to C0 - C180 and C90 - C270
                     begin = 1;
                     // A quarter of the planes plus one. With 24 planes, end = 7, so 7 planes are
                     // read.
@@ -562,8 +562,8 @@ namespace LdtDescr
         {
             // The luminaire is loaded again from pathToLdt by the vendor parser. If loading fails,
             // nothing is written and the image properties keep their previous values.
-            Eulumdat2Impl irrelevant = new Eulumdat2Impl();
-            if (!LuminaireFileReader.LoadLuminaireFile(pathToLdt, irrelevant))
+            Eulumdat2Impl eulumdat = new Eulumdat2Impl();
+            if (!LuminaireFileReader.LoadLuminaireFile(pathToLdt, eulumdat))
             {
                 return;
             }
@@ -576,22 +576,22 @@ namespace LdtDescr
             {
                 case DiagramType.PolarDiagram:
                     this.PolarSettings.FrameSize = size;
-                    File.WriteAllBytes(imagePath, LuminaireGraphicsCreator.CreatePolarLdc(irrelevant, this.PolarSettings));
+                    File.WriteAllBytes(imagePath, LuminaireGraphicsCreator.CreatePolarLdc(eulumdat, this.PolarSettings));
                     this.PolarDiagram = Imaging.FileToImage(imagePath);
                     break;
                 case DiagramType.CartesianDiagram:
                     this.CartesianSettings.FrameSize = size;
-                    File.WriteAllBytes(imagePath, LuminaireGraphicsCreator.CreateCartesianLdc(irrelevant, this.CartesianSettings));
+                    File.WriteAllBytes(imagePath, LuminaireGraphicsCreator.CreateCartesianLdc(eulumdat, this.CartesianSettings));
                     this.CartesianDiagram = Imaging.FileToImage(imagePath);
                     break;
                 case DiagramType.ConeDiagram:
                     this.ConeSettings.FrameSize = size;
-                    LuminaireGraphicsCreator.SaveConeDiag(irrelevant, this.ConeSettings, imagePath);
+                    LuminaireGraphicsCreator.SaveConeDiag(eulumdat, this.ConeSettings, imagePath);
                     this.ConeDiagram = Imaging.FileToImage(imagePath);
                     break;
                 case DiagramType.UgrDiagram:
                     this.UgrSettings.FrameSize = size;
-                    File.WriteAllBytes(imagePath, LuminaireGraphicsCreator.CreateUgrDiag(irrelevant, this.UgrSettings));
+                    File.WriteAllBytes(imagePath, LuminaireGraphicsCreator.CreateUgrDiag(eulumdat, this.UgrSettings));
                     this.UgrDiagram = Imaging.FileToImage(imagePath);
                     break;
             }
@@ -668,7 +668,7 @@ namespace LdtDescr
                     index = 0;
                     foreach (float value in this.LumIntensityDist)
                     {
-                        lumIntensityValues[index] = (float)value;
+                        lumIntensityValues[index] = value;
                         index++;
                     }
                     for (int i = numberOfCPlanes / 2 - 1; i > 0; i--)
@@ -686,7 +686,7 @@ namespace LdtDescr
                     index = 0;
                     foreach (float value in this.LumIntensityDist)
                     {
-                        valuesAtAngle90[index] = (float)value;
+                        valuesAtAngle90[index] = value;
                         index++;
                     }
 
@@ -717,7 +717,7 @@ namespace LdtDescr
 
                     foreach (float value in this.LumIntensityDist)
                     {
-                        lumIntensityValues[index] = (float)value;
+                        lumIntensityValues[index] = value;
                         index++;
                     }
 
@@ -732,7 +732,7 @@ namespace LdtDescr
 
                     foreach (float value in this.LumIntensityDist)
                     {
-                        lumIntensityValues[index] = (float)value;
+                        lumIntensityValues[index] = value;
                         index++;
                     }
                     for (int i = numberOfCPlanes / 4 - 1; i > 0; i--)

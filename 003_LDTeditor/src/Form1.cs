@@ -69,8 +69,8 @@ namespace LDTeditor
                 if (_ugrSettingsSmall == null)
                 {
                     _ugrSettingsSmall = new Dial.Ralneren.LuminaireData.LuminaireDataTools.UgrDiagSettings();
-                    _ugrSettingsSmall.BackgroundColor = -1;
-                    _ugrSettingsSmall.FrameLineColor = -16777216;
+                    _ugrSettingsSmall.BackgroundColor = Color.White.ToArgb();
+                    _ugrSettingsSmall.FrameLineColor = Color.Black.ToArgb();
                     _ugrSettingsSmall.FrameSize.Width = 1024f;
                     _ugrSettingsSmall.FrameSize.Height = 1024f;
                     _ugrSettingsSmall.FileFormat = Dial.Ralneren.LuminaireData.LuminaireDataTools.ImageFileFormat.Png;

@@ -142,19 +142,19 @@ namespace LDTeditor
         /// <param name="e"></param>
         private void SaveButtonClicked(object sender, EventArgs e)
         {
-            SaveFileDialog saveFileDlgPCX = new SaveFileDialog();
-            saveFileDlgPCX.Filter = "*.png|*.png";
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "*.png|*.png";
 
             // Save File dialogue made
             this.TopMost = false;
-            if (saveFileDlgPCX.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string fullFileName = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\LDTeditor\\tempImg.lvk~";
 
                 if (File.Exists(fullFileName))
-                    File.Copy(fullFileName, saveFileDlgPCX.FileName, true);
+                    File.Copy(fullFileName, saveFileDialog.FileName, true);
             }
-            saveFileDlgPCX.Dispose();
+            saveFileDialog.Dispose();
         }
         #endregion
 

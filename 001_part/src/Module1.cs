@@ -932,7 +932,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.bq* StringValAssign(std.bq* p, std.bq* h)
+	internal unsafe static std.bq* StringValAssign(std.bq* p, std.bq* _Right)
 	{
 		return p;
 	}
@@ -991,7 +991,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.WideAllocator* WideAllocatorAssign(std.WideAllocator* p, std.WideAllocator* h)
+	internal unsafe static std.WideAllocator* WideAllocatorAssign(std.WideAllocator* p, std.WideAllocator* _Right)
 	{
 		return p;
 	}
@@ -1001,9 +1001,9 @@ internal partial class Module1
 		return StringAssign(p, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.WideAllocator* GetStringAllocator(std.WideString* p, std.WideAllocator* h)
+	internal unsafe static std.WideAllocator* GetStringAllocator(std.WideString* p, std.WideAllocator* result)
 	{
-		return h;
+		return result;
 	}
 
 	internal unsafe static void StringSetSize(std.WideString* p, uint _Newsize)
@@ -1190,8 +1190,8 @@ internal partial class Module1
 		}
 		// The COM object is fetched again for each property. Each call goes through the same
 		// pointer stored at byte 4 of the wrapper.
-		IBasicLightDistribution obj = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
-		*pnCPlanes = obj.CPlanes.Length;
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
+		*pnCPlanes = basicLightDistribution.CPlanes.Length;
 		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnGAngles = obj2.GAngles.Length;
 		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).IValues;
@@ -1823,16 +1823,16 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static std.EquipmentIterator* EquipmentVectorBegin(std.EquipmentVector* p, std.EquipmentIterator* h)
+	internal unsafe static std.EquipmentIterator* EquipmentVectorBegin(std.EquipmentVector* p, std.EquipmentIterator* result)
 	{
-		*(int*)h = *(int*)p;
-		return h;
+		*(int*)result = *(int*)p;
+		return result;
 	}
 
-	internal unsafe static std.EquipmentIterator* EquipmentVectorEnd(std.EquipmentVector* p, std.EquipmentIterator* h)
+	internal unsafe static std.EquipmentIterator* EquipmentVectorEnd(std.EquipmentVector* p, std.EquipmentIterator* result)
 	{
-		*(int*)h = *(int*)((IntPtr)p + 4);
-		return h;
+		*(int*)result = *(int*)((IntPtr)p + 4);
+		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1868,7 +1868,7 @@ internal partial class Module1
 		*(int*)((IntPtr)p + 8) = 0;
 	}
 
-	internal unsafe static void EquipmentVectorOrphanRange(std.EquipmentVector* p, StdEquipment* h, StdEquipment* r)
+	internal unsafe static void EquipmentVectorOrphanRange(std.EquipmentVector* p, StdEquipment* _First, StdEquipment* _Last)
 	{
 	}
 
@@ -1890,21 +1890,21 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.EquipmentAllocator* EquipmentAllocatorAssign(std.EquipmentAllocator* p, std.EquipmentAllocator* h)
+	internal unsafe static std.EquipmentAllocator* EquipmentAllocatorAssign(std.EquipmentAllocator* p, std.EquipmentAllocator* _Right)
 	{
 		return p;
 	}
 
-	internal unsafe static std.FloatIterator* FloatVectorBegin(std.FloatVector* p, std.FloatIterator* h)
+	internal unsafe static std.FloatIterator* FloatVectorBegin(std.FloatVector* p, std.FloatIterator* result)
 	{
-		*(int*)h = *(int*)p;
-		return h;
+		*(int*)result = *(int*)p;
+		return result;
 	}
 
-	internal unsafe static std.FloatIterator* FloatVectorEnd(std.FloatVector* p, std.FloatIterator* h)
+	internal unsafe static std.FloatIterator* FloatVectorEnd(std.FloatVector* p, std.FloatIterator* result)
 	{
-		*(int*)h = *(int*)((IntPtr)p + 4);
-		return h;
+		*(int*)result = *(int*)((IntPtr)p + 4);
+		return result;
 	}
 
 	internal unsafe static void FloatVectorTidy(std.FloatVector* p)
@@ -1937,7 +1937,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.FloatAllocator* FloatAllocatorAssign(std.FloatAllocator* p, std.FloatAllocator* h)
+	internal unsafe static std.FloatAllocator* FloatAllocatorAssign(std.FloatAllocator* p, std.FloatAllocator* _Right)
 	{
 		return p;
 	}
@@ -2129,11 +2129,11 @@ internal partial class Module1
 		return *(int*)p == *(int*)_Right;
 	}
 
-	internal unsafe static void EquipmentIteratorCompat(std.EquipmentConstIterator* p, std.EquipmentConstIterator* h)
+	internal unsafe static void EquipmentIteratorCompat(std.EquipmentConstIterator* p, std.EquipmentConstIterator* _Right)
 	{
 	}
 
-	internal unsafe static void FloatIteratorCompat(std.FloatConstIterator* p, std.FloatConstIterator* h)
+	internal unsafe static void FloatIteratorCompat(std.FloatConstIterator* p, std.FloatConstIterator* _Right)
 	{
 	}
 
@@ -2154,7 +2154,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool WideAllocatorEqual(std.WideAllocator* p, std.WideAllocator* h)
+	internal unsafe static bool WideAllocatorEqual(std.WideAllocator* p, std.WideAllocator* _Right)
 	{
 		return true;
 	}
@@ -2295,7 +2295,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag EquipmentIteratorCategory(StdEquipment* p, StdEquipment* h)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag EquipmentIteratorCategory(StdEquipment* p, StdEquipment* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
@@ -2337,7 +2337,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static std._Scalar_ptr_iterator_tag FloatIteratorCategory(float* p, float* h)
+	internal unsafe static std._Scalar_ptr_iterator_tag FloatIteratorCategory(float* p, float* _Dest)
 	{
 		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
 		return result;
@@ -2436,16 +2436,16 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static StdEquipment* EquipmentAssign(StdEquipment* p, StdEquipment* h)
+	internal unsafe static StdEquipment* EquipmentAssign(StdEquipment* p, StdEquipment* _Right)
 	{
-		*(int*)p = *(int*)h;
+		*(int*)p = *(int*)_Right;
 		// Member-wise assignment follows the same 80-byte layout as EquipmentCopy: the int, the
 		// two strings with deep copies, the doubles and the int at 68.
-		StringAssign((std.WideString*)((IntPtr)p + 4), (std.WideString*)((IntPtr)h + 4), 0u, uint.MaxValue);
-		*(double*)((IntPtr)p + 32) = *(double*)((IntPtr)h + 32);
-		StringAssign((std.WideString*)((IntPtr)p + 40), (std.WideString*)((IntPtr)h + 40), 0u, uint.MaxValue);
-		*(int*)((IntPtr)p + 68) = *(int*)((IntPtr)h + 68);
-		*(double*)((IntPtr)p + 72) = *(double*)((IntPtr)h + 72);
+		StringAssign((std.WideString*)((IntPtr)p + 4), (std.WideString*)((IntPtr)_Right + 4), 0u, uint.MaxValue);
+		*(double*)((IntPtr)p + 32) = *(double*)((IntPtr)_Right + 32);
+		StringAssign((std.WideString*)((IntPtr)p + 40), (std.WideString*)((IntPtr)_Right + 40), 0u, uint.MaxValue);
+		*(int*)((IntPtr)p + 68) = *(int*)((IntPtr)_Right + 68);
+		*(double*)((IntPtr)p + 72) = *(double*)((IntPtr)_Right + 72);
 		return p;
 	}
 
@@ -2538,19 +2538,19 @@ internal partial class Module1
 		StdEquipmentDestruct(_Ptr);
 	}
 
-	internal unsafe static void* EquipmentDeletingDestruct(StdEquipment* p, uint h)
+	internal unsafe static void* EquipmentDeletingDestruct(StdEquipment* p, uint flags)
 	{
 		StdEquipmentDestruct(p);
-		// Bit 0 of h chooses between destroying in place and destroying then freeing the memory,
+		// Bit 0 of flags chooses between destroying in place and destroying then freeing the memory,
 		// so only heap-allocated objects should pass 1.
-		if ((h & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(p);
 		}
 		return p;
 	}
 
-	internal unsafe static void delete(void* p, void* h)
+	internal unsafe static void delete(void* p, void* _Where)
 	{
 	}
 
@@ -2559,7 +2559,7 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal unsafe static void IteratorAdopt(std._Iterator_base0* p, void* h)
+	internal unsafe static void IteratorAdopt(std._Iterator_base0* p, void* _Parent)
 	{
 	}
 
@@ -2748,8 +2748,8 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		IBasicLightDistribution obj = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
-		*pnCPlanes = obj.CPlanes.Length;
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
+		*pnCPlanes = basicLightDistribution.CPlanes.Length;
 		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnGAngles = obj2.GAngles.Length;
 		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).IValues;
@@ -2865,8 +2865,8 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		IBasicLightDistribution obj = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
-		*pnCPlanes = obj.CPlanes.Length;
+		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
+		*pnCPlanes = basicLightDistribution.CPlanes.Length;
 		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnGAngles = obj2.GAngles.Length;
 		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).IValues;
@@ -3124,17 +3124,17 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.ga* PhotometryValueAssign(std.ga* p, std.ga* h)
+	internal unsafe static std.ga* PhotometryValueAssign(std.ga* p, std.ga* _Right)
 	{
 		return p;
 	}
 
-	internal unsafe static void* UtilizationDeletingDestruct(Calc.UtilizationCalc* p, uint h)
+	internal unsafe static void* UtilizationDeletingDestruct(Calc.UtilizationCalc* p, uint flags)
 	{
 		UtilizationDestruct(p);
 		// The same deleting-destructor rule: the calculation is always destroyed, and it is freed
-		// only when bit 0 of h is set.
-		if ((h & 1) != 0)
+		// only when bit 0 of flags is set.
+		if ((flags & 1) != 0)
 		{
 			delete(p);
 		}
@@ -3164,16 +3164,16 @@ internal partial class Module1
 		*(int*)((IntPtr)p + 8) = 0;
 	}
 
-	internal unsafe static std.PhotometryMutableIterator* PhotometryVectorBegin(std.PhotometryVector* p, std.PhotometryMutableIterator* h)
+	internal unsafe static std.PhotometryMutableIterator* PhotometryVectorBegin(std.PhotometryVector* p, std.PhotometryMutableIterator* result)
 	{
-		*(int*)h = *(int*)p;
-		return h;
+		*(int*)result = *(int*)p;
+		return result;
 	}
 
-	internal unsafe static std.PhotometryMutableIterator* PhotometryVectorEnd(std.PhotometryVector* p, std.PhotometryMutableIterator* h)
+	internal unsafe static std.PhotometryMutableIterator* PhotometryVectorEnd(std.PhotometryVector* p, std.PhotometryMutableIterator* result)
 	{
-		*(int*)h = *(int*)((IntPtr)p + 4);
-		return h;
+		*(int*)result = *(int*)((IntPtr)p + 4);
+		return result;
 	}
 
 	internal unsafe static Calc.PhotometryData* PhotometryIteratorDereference(std.PhotometryIterator* p)
@@ -3211,7 +3211,7 @@ internal partial class Module1
 		*(int*)((IntPtr)p + 8) = 0;
 	}
 
-	internal unsafe static void PhotometryVectorOrphanRange(std.PhotometryVector* p, Calc.PhotometryData* h, Calc.PhotometryData* r)
+	internal unsafe static void PhotometryVectorOrphanRange(std.PhotometryVector* p, Calc.PhotometryData* _First, Calc.PhotometryData* _Last)
 	{
 	}
 
@@ -3233,7 +3233,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.PhotometryAllocator* PhotometryAllocatorAssign(std.PhotometryAllocator* p, std.PhotometryAllocator* h)
+	internal unsafe static std.PhotometryAllocator* PhotometryAllocatorAssign(std.PhotometryAllocator* p, std.PhotometryAllocator* _Right)
 	{
 		return p;
 	}
@@ -3304,7 +3304,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal unsafe static void PhotometryIteratorCompat(std.PhotometryIterator* p, std.PhotometryIterator* h)
+	internal unsafe static void PhotometryIteratorCompat(std.PhotometryIterator* p, std.PhotometryIterator* _Right)
 	{
 	}
 
@@ -3366,7 +3366,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag PhotometryIteratorCategory(Calc.PhotometryData* p, Calc.PhotometryData* h)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag PhotometryIteratorCategory(Calc.PhotometryData* p, Calc.PhotometryData* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;

@@ -3407,9 +3407,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInDllMain()
 	{
-		// A DllMain reason of -1 means the module is not inside DllMain. 1 is process attach and 0
-		// is process detach.
-		return (int)__native_dllmain_reason != -1;
+		// A DllMain reason of uint.MaxValue means the module is not inside DllMain. 1 is process
+		// attach and 0 is process detach.
+		return __native_dllmain_reason != uint.MaxValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -3427,7 +3427,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInVcclrit()
 	{
-		return (int)__native_vcclrit_reason != -1;
+		return __native_vcclrit_reason != uint.MaxValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -3435,11 +3435,11 @@ internal partial class Module1
 	{
 		// Managed code may run outside DllMain, or during a vcclrit callback. Inside DllMain it is
 		// refused only for process attach and detach, where the loader lock is held.
-		if ((int)__native_dllmain_reason == -1)
+		if (__native_dllmain_reason == uint.MaxValue)
 		{
 			return true;
 		}
-		if ((int)__native_vcclrit_reason != -1)
+		if (__native_vcclrit_reason != uint.MaxValue)
 		{
 			return true;
 		}
@@ -3492,7 +3492,7 @@ internal partial class Module1
 		{
 			return true;
 		}
-		if (HasNative() && !InitializedNative && (int)__native_startup_state == 0)
+		if (HasNative() && !InitializedNative && __native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			return true;
 		}
@@ -3569,15 +3569,15 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int UninitializeDefaultDomain(void* cookie)
 	{
-		// The process-wide exit list runs first. The startup state is reset to 0 only when
-		// InitializedNativeFromCCTOR shows the native runtime was started, so a later load starts
-		// it again.
+		// The process-wide exit list runs first. The startup state is reset to uninitialized only
+		// when InitializedNativeFromCCTOR shows the native runtime was started, so a later load
+		// starts it again.
 		_exit_callback();
 		InitializedPerProcess = false;
 		if (InitializedNativeFromCCTOR)
 		{
 			_cexit();
-			__native_startup_state = (__enative_startup_state)0;
+			__native_startup_state = __enative_startup_state.__uninitialized;
 			InitializedNativeFromCCTOR = false;
 		}
 		InitializedNative = false;

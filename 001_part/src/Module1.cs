@@ -1126,23 +1126,22 @@ internal partial class Module1
 			return -2147467261;
 		}
 		float[] cPlanes = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).CPlanes;
-		uint num = (uint)cPlanes.Length;
-		uint num2;
+		uint count = (uint)cPlanes.Length;
+		uint cb;
 		// For 0x3FFFFFFF elements or fewer, count * 4 still fits in 32 bits. For a larger count,
 		// uint.MaxValue is requested instead, so the allocation fails rather than wrapping round
 		// to a small block. For example, 36 C planes need 144 bytes.
-		if (num <= 1073741823u)
+		if (count <= 1073741823u)
 		{
-			num2 = num << 2;
+			cb = count << 2;
 		}
 		else
 		{
-			num2 = uint.MaxValue;
+			cb = uint.MaxValue;
 		}
-		*ppPlanes = (float*)NativeAlloc(num2);
+		*ppPlanes = (float*)NativeAlloc(cb);
 		*pnPlanes = cPlanes.Length;
-		IntPtr destination = new IntPtr(*ppPlanes);
-		Marshal.Copy(cPlanes, 0, destination, cPlanes.Length);
+		Marshal.Copy(cPlanes, 0, new IntPtr(*ppPlanes), cPlanes.Length);
 		return 0;
 	}
 
@@ -1157,20 +1156,19 @@ internal partial class Module1
 			return -2147467261;
 		}
 		float[] gAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).GAngles;
-		uint num = (uint)gAngles.Length;
-		uint num2;
-		if (num <= 1073741823u)
+		uint count = (uint)gAngles.Length;
+		uint cb;
+		if (count <= 1073741823u)
 		{
-			num2 = num << 2;
+			cb = count << 2;
 		}
 		else
 		{
-			num2 = uint.MaxValue;
+			cb = uint.MaxValue;
 		}
-		*ppAngles = (float*)NativeAlloc(num2);
+		*ppAngles = (float*)NativeAlloc(cb);
 		*pnAngles = gAngles.Length;
-		IntPtr destination = new IntPtr(*ppAngles);
-		Marshal.Copy(gAngles, 0, destination, gAngles.Length);
+		Marshal.Copy(gAngles, 0, new IntPtr(*ppAngles), gAngles.Length);
 		return 0;
 	}
 
@@ -1192,26 +1190,24 @@ internal partial class Module1
 		// pointer stored at byte 4 of the wrapper.
 		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnCPlanes = basicLightDistribution.CPlanes.Length;
-		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
-		*pnGAngles = obj2.GAngles.Length;
+		*pnGAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).GAngles.Length;
 		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).IValues;
 		// The buffer is sized as planes x angles, so the values are treated as one block of
 		// planes, each holding every angle. For example, 24 planes x 19 angles = 456 floats = 1824
 		// bytes.
-		uint num = (uint)(*pnCPlanes * *pnGAngles);
-		uint num2;
-		if (num <= 1073741823u)
+		uint count = (uint)(*pnCPlanes * *pnGAngles);
+		uint cb;
+		if (count <= 1073741823u)
 		{
-			num2 = num << 2;
+			cb = count << 2;
 		}
 		else
 		{
-			num2 = uint.MaxValue;
+			cb = uint.MaxValue;
 		}
-		void* value = NativeAlloc(num2);
+		void* value = NativeAlloc(cb);
 		*ppValues = (float*)value;
-		IntPtr destination = new IntPtr(value);
-		Marshal.Copy(iValues, 0, destination, iValues.Length);
+		Marshal.Copy(iValues, 0, new IntPtr(value), iValues.Length);
 		return 0;
 	}
 
@@ -1972,23 +1968,23 @@ internal partial class Module1
 		// Growth adds half the current capacity; for example, 10 becomes 15. If that would pass
 		// the maximum, the result is 0 and the requested count is used instead. A request larger
 		// than the grown value always wins.
-		uint num = (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) / 80);
-		uint num2 = num >> 1;
+		uint capacity = (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) / 80);
+		uint growth = capacity >> 1;
 		uint result;
-		if (53687091u - num2 < num)
+		if (53687091u - growth < capacity)
 		{
 			result = 0u;
 		}
 		else
 		{
-			result = num2 + num;
+			result = growth + capacity;
 		}
-		uint num3 = result;
+		uint newCapacity = result;
 		if (result < _Count)
 		{
-			num3 = _Count;
+			newCapacity = _Count;
 		}
-		return num3;
+		return newCapacity;
 	}
 
 	internal unsafe static void EquipmentAllocatorDeallocate(std.EquipmentAllocator* p, StdEquipment* _Ptr, uint __unnamed001)
@@ -2013,23 +2009,23 @@ internal partial class Module1
 
 	internal unsafe static uint FloatVectorGrowTo(std.FloatVector* p, uint _Count)
 	{
-		uint num = (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) >> 2);
-		uint num2 = num >> 1;
+		uint capacity = (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) >> 2);
+		uint growth = capacity >> 1;
 		uint result;
-		if (1073741823u - num2 < num)
+		if (1073741823u - growth < capacity)
 		{
 			result = 0u;
 		}
 		else
 		{
-			result = num2 + num;
+			result = growth + capacity;
 		}
-		uint num3 = result;
+		uint newCapacity = result;
 		if (result < _Count)
 		{
-			num3 = _Count;
+			newCapacity = _Count;
 		}
-		return num3;
+		return newCapacity;
 	}
 
 	internal unsafe static void FloatAllocatorDeallocate(std.FloatAllocator* p, float* _Ptr, uint __unnamed001)
@@ -2139,9 +2135,8 @@ internal partial class Module1
 
 	internal unsafe static void CopyToNative(float[] input, float* output)
 	{
-		IntPtr destination = new IntPtr(output);
 		// Copies exactly input.Length floats. output must already hold at least that many.
-		Marshal.Copy(input, 0, destination, input.Length);
+		Marshal.Copy(input, 0, new IntPtr(output), input.Length);
 	}
 
 	internal unsafe static float[] CopyFromNative(float* input, uint cb)
@@ -2689,20 +2684,19 @@ internal partial class Module1
 			return -2147467261;
 		}
 		float[] cPlanes = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).CPlanes;
-		uint num = (uint)cPlanes.Length;
-		uint num2;
-		if (num <= 1073741823u)
+		uint count = (uint)cPlanes.Length;
+		uint cb;
+		if (count <= 1073741823u)
 		{
-			num2 = num << 2;
+			cb = count << 2;
 		}
 		else
 		{
-			num2 = uint.MaxValue;
+			cb = uint.MaxValue;
 		}
-		*ppPlanes = (float*)NativeAlloc(num2);
+		*ppPlanes = (float*)NativeAlloc(cb);
 		*pnPlanes = cPlanes.Length;
-		IntPtr destination = new IntPtr(*ppPlanes);
-		Marshal.Copy(cPlanes, 0, destination, cPlanes.Length);
+		Marshal.Copy(cPlanes, 0, new IntPtr(*ppPlanes), cPlanes.Length);
 		return 0;
 	}
 
@@ -2717,20 +2711,19 @@ internal partial class Module1
 			return -2147467261;
 		}
 		float[] gAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).GAngles;
-		uint num = (uint)gAngles.Length;
-		uint num2;
-		if (num <= 1073741823u)
+		uint count = (uint)gAngles.Length;
+		uint cb;
+		if (count <= 1073741823u)
 		{
-			num2 = num << 2;
+			cb = count << 2;
 		}
 		else
 		{
-			num2 = uint.MaxValue;
+			cb = uint.MaxValue;
 		}
-		*ppAngles = (float*)NativeAlloc(num2);
+		*ppAngles = (float*)NativeAlloc(cb);
 		*pnAngles = gAngles.Length;
-		IntPtr destination = new IntPtr(*ppAngles);
-		Marshal.Copy(gAngles, 0, destination, gAngles.Length);
+		Marshal.Copy(gAngles, 0, new IntPtr(*ppAngles), gAngles.Length);
 		return 0;
 	}
 
@@ -2750,23 +2743,21 @@ internal partial class Module1
 		}
 		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnCPlanes = basicLightDistribution.CPlanes.Length;
-		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
-		*pnGAngles = obj2.GAngles.Length;
+		*pnGAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).GAngles.Length;
 		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).IValues;
-		uint num = (uint)(*pnCPlanes * *pnGAngles);
-		uint num2;
-		if (num <= 1073741823u)
+		uint count = (uint)(*pnCPlanes * *pnGAngles);
+		uint cb;
+		if (count <= 1073741823u)
 		{
-			num2 = num << 2;
+			cb = count << 2;
 		}
 		else
 		{
-			num2 = uint.MaxValue;
+			cb = uint.MaxValue;
 		}
-		void* value = NativeAlloc(num2);
+		void* value = NativeAlloc(cb);
 		*ppValues = (float*)value;
-		IntPtr destination = new IntPtr(value);
-		Marshal.Copy(iValues, 0, destination, iValues.Length);
+		Marshal.Copy(iValues, 0, new IntPtr(value), iValues.Length);
 		return 0;
 	}
 
@@ -2806,20 +2797,19 @@ internal partial class Module1
 			return -2147467261;
 		}
 		float[] cPlanes = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).CPlanes;
-		uint num = (uint)cPlanes.Length;
-		uint num2;
-		if (num <= 1073741823u)
+		uint count = (uint)cPlanes.Length;
+		uint cb;
+		if (count <= 1073741823u)
 		{
-			num2 = num << 2;
+			cb = count << 2;
 		}
 		else
 		{
-			num2 = uint.MaxValue;
+			cb = uint.MaxValue;
 		}
-		*ppPlanes = (float*)NativeAlloc(num2);
+		*ppPlanes = (float*)NativeAlloc(cb);
 		*pnPlanes = cPlanes.Length;
-		IntPtr destination = new IntPtr(*ppPlanes);
-		Marshal.Copy(cPlanes, 0, destination, cPlanes.Length);
+		Marshal.Copy(cPlanes, 0, new IntPtr(*ppPlanes), cPlanes.Length);
 		return 0;
 	}
 
@@ -2834,20 +2824,19 @@ internal partial class Module1
 			return -2147467261;
 		}
 		float[] gAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).GAngles;
-		uint num = (uint)gAngles.Length;
-		uint num2;
-		if (num <= 1073741823u)
+		uint count = (uint)gAngles.Length;
+		uint cb;
+		if (count <= 1073741823u)
 		{
-			num2 = num << 2;
+			cb = count << 2;
 		}
 		else
 		{
-			num2 = uint.MaxValue;
+			cb = uint.MaxValue;
 		}
-		*ppAngles = (float*)NativeAlloc(num2);
+		*ppAngles = (float*)NativeAlloc(cb);
 		*pnAngles = gAngles.Length;
-		IntPtr destination = new IntPtr(*ppAngles);
-		Marshal.Copy(gAngles, 0, destination, gAngles.Length);
+		Marshal.Copy(gAngles, 0, new IntPtr(*ppAngles), gAngles.Length);
 		return 0;
 	}
 
@@ -2867,23 +2856,21 @@ internal partial class Module1
 		}
 		IBasicLightDistribution basicLightDistribution = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
 		*pnCPlanes = basicLightDistribution.CPlanes.Length;
-		IBasicLightDistribution obj2 = (IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)));
-		*pnGAngles = obj2.GAngles.Length;
+		*pnGAngles = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).GAngles.Length;
 		float[] iValues = ((IBasicLightDistribution)Marshal.GetObjectForIUnknown(new IntPtr(*(int*)((IntPtr)p + 4)))).IValues;
-		uint num = (uint)(*pnCPlanes * *pnGAngles);
-		uint num2;
-		if (num <= 1073741823u)
+		uint count = (uint)(*pnCPlanes * *pnGAngles);
+		uint cb;
+		if (count <= 1073741823u)
 		{
-			num2 = num << 2;
+			cb = count << 2;
 		}
 		else
 		{
-			num2 = uint.MaxValue;
+			cb = uint.MaxValue;
 		}
-		void* value = NativeAlloc(num2);
+		void* value = NativeAlloc(cb);
 		*ppValues = (float*)value;
-		IntPtr destination = new IntPtr(value);
-		Marshal.Copy(iValues, 0, destination, iValues.Length);
+		Marshal.Copy(iValues, 0, new IntPtr(value), iValues.Length);
 		return 0;
 	}
 
@@ -2955,8 +2942,7 @@ internal partial class Module1
 
 	internal unsafe static void CopyToNative(byte[] input, byte* output)
 	{
-		IntPtr destination = new IntPtr(output);
-		Marshal.Copy(input, 0, destination, input.Length);
+		Marshal.Copy(input, 0, new IntPtr(output), input.Length);
 	}
 
 	internal unsafe static PolarLdcSettingsHandle* PolarSettingsConstruct(PolarLdcSettingsHandle* p, PolarLdcSettings input)
@@ -3274,23 +3260,23 @@ internal partial class Module1
 	{
 		// The same rule as the other vectors: grow by half the capacity, fall back to the
 		// requested count on overflow, and never return less than that count.
-		uint num = (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) / 48);
-		uint num2 = num >> 1;
+		uint capacity = (uint)((*(int*)((IntPtr)p + 8) - *(int*)p) / 48);
+		uint growth = capacity >> 1;
 		uint result;
-		if (89478485u - num2 < num)
+		if (89478485u - growth < capacity)
 		{
 			result = 0u;
 		}
 		else
 		{
-			result = num2 + num;
+			result = growth + capacity;
 		}
-		uint num3 = result;
+		uint newCapacity = result;
 		if (result < _Count)
 		{
-			num3 = _Count;
+			newCapacity = _Count;
 		}
-		return num3;
+		return newCapacity;
 	}
 
 	internal unsafe static void PhotometryAllocatorDeallocate(std.PhotometryAllocator* p, Calc.PhotometryData* _Ptr, uint __unnamed001)

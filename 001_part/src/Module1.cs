@@ -2602,50 +2602,26 @@ internal partial class Module1
 
 	internal unsafe static UgrCalcDataHandle* UgrDataConstruct(UgrCalcDataHandle* p, UgrCalcData input)
 	{
-		try
-		{
-			// 52 bytes is the native size the marshalled UgrCalcData occupies, and it must match
-			// that struct's layout. fDeleteOld is false because the block is freshly allocated and
-			// holds nothing to release.
-			IntPtr intPtr = Marshal.AllocHGlobal(52);
-			*(IntPtr*)p = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		// 52 bytes is the native size the marshalled UgrCalcData occupies, and it must match
+		// that struct's layout. fDeleteOld is false because the block is freshly allocated and
+		// holds nothing to release.
+		*(IntPtr*)p = Marshal.AllocHGlobal(52);
+		Marshal.StructureToPtr(input, *(IntPtr*)p, false);
 		return p;
 	}
 
 	internal unsafe static void UgrDataDestruct(UgrCalcDataHandle* p)
 	{
-		try
-		{
-			// Frees the block allocated by UgrDataConstruct. Destructing the same wrapper twice
-			// would free it twice.
-			Marshal.FreeHGlobal(*(IntPtr*)p);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		// Frees the block allocated by UgrDataConstruct. Destructing the same wrapper twice
+		// would free it twice.
+		Marshal.FreeHGlobal(*(IntPtr*)p);
 	}
 
 	internal unsafe static UgrCalcData UgrDataGet(UgrCalcDataHandle* p)
 	{
-		UgrCalcData result;
-		try
-		{
-			// Reads the structure back from unmanaged memory as a new boxed copy, so changing the
-			// result does not write back to native memory.
-			result = (UgrCalcData)Marshal.PtrToStructure(*(IntPtr*)p, typeof(UgrCalcData));
-		}
-		catch (Exception)
-		{
-			throw;
-		}
-		return result;
+		// Reads the structure back from unmanaged memory as a new boxed copy, so changing the
+		// result does not write back to native memory.
+		return (UgrCalcData)Marshal.PtrToStructure(*(IntPtr*)p, typeof(UgrCalcData));
 	}
 
 	internal unsafe static int GetSymmetry(LightDistributionAdapter* p, Graphs.LDTSymmetry* pVal)
@@ -2947,140 +2923,65 @@ internal partial class Module1
 
 	internal unsafe static PolarLdcSettingsHandle* PolarSettingsConstruct(PolarLdcSettingsHandle* p, PolarLdcSettings input)
 	{
-		try
-		{
-			// 224, 200, 100, 168 and 104 bytes are the unmanaged sizes of the polar, cartesian,
-			// cone, luminance and UGR settings structs. Each must match its managed definition or
-			// StructureToPtr writes past the block.
-			IntPtr intPtr = Marshal.AllocHGlobal(224);
-			*(IntPtr*)p = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		// 224, 200, 100, 168 and 104 bytes are the unmanaged sizes of the polar, cartesian,
+		// cone, luminance and UGR settings structs. Each must match its managed definition or
+		// StructureToPtr writes past the block.
+		*(IntPtr*)p = Marshal.AllocHGlobal(224);
+		Marshal.StructureToPtr(input, *(IntPtr*)p, false);
 		return p;
 	}
 
 	internal unsafe static void PolarSettingsDestruct(PolarLdcSettingsHandle* p)
 	{
-		try
-		{
-			Marshal.FreeHGlobal(*(IntPtr*)p);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		Marshal.FreeHGlobal(*(IntPtr*)p);
 	}
 
 	internal unsafe static CartLdcSettingsHandle* CartesianSettingsConstruct(CartLdcSettingsHandle* p, CartLdcSettings input)
 	{
-		try
-		{
-			IntPtr intPtr = Marshal.AllocHGlobal(200);
-			*(IntPtr*)p = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		*(IntPtr*)p = Marshal.AllocHGlobal(200);
+		Marshal.StructureToPtr(input, *(IntPtr*)p, false);
 		return p;
 	}
 
 	internal unsafe static void CartesianSettingsDestruct(CartLdcSettingsHandle* p)
 	{
-		try
-		{
-			Marshal.FreeHGlobal(*(IntPtr*)p);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		Marshal.FreeHGlobal(*(IntPtr*)p);
 	}
 
 	internal unsafe static ConeDiagSettingsHandle* ConeSettingsConstruct(ConeDiagSettingsHandle* p, ConeDiagSettings input)
 	{
-		try
-		{
-			IntPtr intPtr = Marshal.AllocHGlobal(100);
-			*(IntPtr*)p = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		*(IntPtr*)p = Marshal.AllocHGlobal(100);
+		Marshal.StructureToPtr(input, *(IntPtr*)p, false);
 		return p;
 	}
 
 	internal unsafe static void ConeSettingsDestruct(ConeDiagSettingsHandle* p)
 	{
-		try
-		{
-			Marshal.FreeHGlobal(*(IntPtr*)p);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		Marshal.FreeHGlobal(*(IntPtr*)p);
 	}
 
 	internal unsafe static LuminanceDiagSettingsHandle* LuminanceSettingsConstruct(LuminanceDiagSettingsHandle* p, LuminanceDiagSettings input)
 	{
-		try
-		{
-			IntPtr intPtr = Marshal.AllocHGlobal(168);
-			*(IntPtr*)p = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		*(IntPtr*)p = Marshal.AllocHGlobal(168);
+		Marshal.StructureToPtr(input, *(IntPtr*)p, false);
 		return p;
 	}
 
 	internal unsafe static void LuminanceSettingsDestruct(LuminanceDiagSettingsHandle* p)
 	{
-		try
-		{
-			Marshal.FreeHGlobal(*(IntPtr*)p);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		Marshal.FreeHGlobal(*(IntPtr*)p);
 	}
 
 	internal unsafe static UgrDiagSettingsHandle* UgrSettingsConstruct(UgrDiagSettingsHandle* p, UgrDiagSettings input)
 	{
-		try
-		{
-			IntPtr intPtr = Marshal.AllocHGlobal(104);
-			*(IntPtr*)p = intPtr;
-			Marshal.StructureToPtr((object)input, *(IntPtr*)p, false);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		*(IntPtr*)p = Marshal.AllocHGlobal(104);
+		Marshal.StructureToPtr(input, *(IntPtr*)p, false);
 		return p;
 	}
 
 	internal unsafe static void UgrSettingsDestruct(UgrDiagSettingsHandle* p)
 	{
-		try
-		{
-			Marshal.FreeHGlobal(*(IntPtr*)p);
-		}
-		catch (Exception)
-		{
-			throw;
-		}
+		Marshal.FreeHGlobal(*(IntPtr*)p);
 	}
 
 	internal unsafe static byte[] CopyFromNative(byte* input, uint cb)

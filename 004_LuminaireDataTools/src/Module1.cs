@@ -807,9 +807,8 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static int _initatexit_m()
     {
-        bool flag = true;
         int num = 0;
-        if (InitializeLock() == flag)
+        if (InitializeLock())
         {
             // 128 bytes hold 32 callback entries of 4 bytes each, matching the size of 32 recorded
             // next.
@@ -829,8 +828,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (InitializeLock() == flag)
+        if (InitializeLock())
         {
             // This is the per-domain table: 128 bytes give room for 32 encoded 4-byte entries.
             // Begin equals end while the table is empty.
@@ -2161,9 +2159,7 @@ internal unsafe partial class Module1
     {
         // 52 bytes must equal the marshalled size of UgrCalcData. A smaller value would let
         // StructureToPtr write past the block.
-        int capacity = 52;
-        IntPtr memory = Marshal.AllocHGlobal(capacity);
-        *(IntPtr*)phO = memory;
+        *(IntPtr*)phO = Marshal.AllocHGlobal(52);
         // false because the block is fresh: there is no old content whose references should be
         // released first.
         Marshal.StructureToPtr(input, *(IntPtr*)phO, false);
@@ -2422,9 +2418,7 @@ internal unsafe partial class Module1
     internal static PolarLdcSettingsHandle* AllocNativeCopy(PolarLdcSettingsHandle* phO, PolarLdcSettings input)
     {
         // 180 bytes must match the marshalled size of PolarLdcSettings.
-        int capacity = 180;
-        IntPtr memory = Marshal.AllocHGlobal(capacity);
-        *(IntPtr*)phO = memory;
+        *(IntPtr*)phO = Marshal.AllocHGlobal(180);
         Marshal.StructureToPtr(input, *(IntPtr*)phO, false);
         return phO;
     }
@@ -2437,9 +2431,7 @@ internal unsafe partial class Module1
     internal static CartLdcSettingsHandle* AllocNativeCopy(CartLdcSettingsHandle* phO, CartLdcSettings input)
     {
         // 184 bytes must match the marshalled size of CartLdcSettings.
-        int capacity = 184;
-        IntPtr memory = Marshal.AllocHGlobal(capacity);
-        *(IntPtr*)phO = memory;
+        *(IntPtr*)phO = Marshal.AllocHGlobal(184);
         Marshal.StructureToPtr(input, *(IntPtr*)phO, false);
         return phO;
     }
@@ -2452,9 +2444,7 @@ internal unsafe partial class Module1
     internal static ConeDiagSettingsHandle* AllocNativeCopy(ConeDiagSettingsHandle* phO, ConeDiagSettings input)
     {
         // 96 bytes must match the marshalled size of ConeDiagSettings.
-        int capacity = 96;
-        IntPtr memory = Marshal.AllocHGlobal(capacity);
-        *(IntPtr*)phO = memory;
+        *(IntPtr*)phO = Marshal.AllocHGlobal(96);
         Marshal.StructureToPtr(input, *(IntPtr*)phO, false);
         return phO;
     }
@@ -2467,9 +2457,7 @@ internal unsafe partial class Module1
     internal static LuminanceDiagSettingsHandle* AllocNativeCopy(LuminanceDiagSettingsHandle* phO, LuminanceDiagSettings input)
     {
         // 164 bytes must match the marshalled size of LuminanceDiagSettings.
-        int capacity = 164;
-        IntPtr memory = Marshal.AllocHGlobal(capacity);
-        *(IntPtr*)phO = memory;
+        *(IntPtr*)phO = Marshal.AllocHGlobal(164);
         Marshal.StructureToPtr(input, *(IntPtr*)phO, false);
         return phO;
     }
@@ -2482,9 +2470,7 @@ internal unsafe partial class Module1
     internal static UgrDiagSettingsHandle* AllocNativeCopy(UgrDiagSettingsHandle* phO, UgrDiagSettings input)
     {
         // 100 bytes must match the marshalled size of UgrDiagSettings.
-        int capacity = 100;
-        IntPtr memory = Marshal.AllocHGlobal(capacity);
-        *(IntPtr*)phO = memory;
+        *(IntPtr*)phO = Marshal.AllocHGlobal(100);
         Marshal.StructureToPtr(input, *(IntPtr*)phO, false);
         return phO;
     }

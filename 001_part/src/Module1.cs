@@ -2360,8 +2360,8 @@ internal partial class Module1
 			do
 			{
 				*(int*)_Dest = *(int*)(ptr - 32);
-				// The strings are deep-copied with StringAssign, not bit-copied. A raw copy would leave two
-				// entries sharing, and later double-freeing, one heap buffer.
+				// The strings are deep-copied with StringAssign, not bit-copied. A raw copy would
+				// leave two entries sharing, and later double-freeing, one heap buffer.
 				StringAssign((std.WideString*)((IntPtr)_Dest + 4), (std.WideString*)(ptr - 28), 0u, uint.MaxValue);
 				*(double*)((IntPtr)_Dest + 32) = *(double*)ptr;
 				StringAssign((std.WideString*)((IntPtr)_Dest + 40), (std.WideString*)(ptr + 8), 0u, uint.MaxValue);
@@ -2536,8 +2536,8 @@ internal partial class Module1
 	internal unsafe static void* EquipmentDeletingDestruct(StdEquipment* p, uint flags)
 	{
 		StdEquipmentDestruct(p);
-		// Bit 0 of flags chooses between destroying in place and destroying then freeing the memory,
-		// so only heap-allocated objects should pass 1.
+		// Bit 0 of flags chooses between destroying in place and destroying then freeing the
+		// memory, so only heap-allocated objects should pass 1.
 		if ((flags & 1) != 0)
 		{
 			delete(p);
@@ -3033,8 +3033,8 @@ internal partial class Module1
 		*(int*)p = 0;
 		*(int*)((IntPtr)p + 4) = 0;
 		*(int*)((IntPtr)p + 8) = 0;
-		// The vector starts with all three pointers null before PhotometryVectorResize fills in _Count entries. If
-		// that throws, the destructor still sees a consistent empty vector.
+		// The vector starts with all three pointers null before PhotometryVectorResize fills in
+		// _Count entries. If that throws, the destructor still sees a consistent empty vector.
 		PhotometryVectorResize(p, _Count);
 		return p;
 	}
@@ -3841,7 +3841,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		// Any type in this assembly would identify the module. CrtImplementationDetails.ThisModule is the one used.
+		// Any type in this assembly would identify the module. CrtImplementationDetails.ThisModule
+		// is the one used.
 		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
